@@ -1,0 +1,84 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ArrowBR : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        if (!Condition())
+        {
+            // Disabled arrows start half transparent; Update sets 0.25 next frame.
+            var alpha = 0.5f;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+    }
+
+    public virtual void Update()
+    {
+        if (!Condition())
+        {
+            var alpha = 0.25f;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+        else if (GetComponent<Renderer>().material.color.a == 0.25)
+        {
+            var alpha = 1;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+    }
+
+    public virtual void OnMouseDown()
+    {
+        // Increment only while enabled; Condition bounds how far colour rises.
+        if (Condition()) Globals2.colour++;
+    }
+
+    public virtual void OnMouseOver()
+    {
+        var alpha = 0.5f;
+        var color = GetComponent<Renderer>().material.color;
+        float newAlpha;
+        color.a = newAlpha = alpha;
+        Color newColor;
+        GetComponent<Renderer>().material.color = newColor = color;
+    }
+
+    public virtual void OnMouseExit()
+    {
+        // Leaving hover restores full alpha only when enabled; disabled ones stay dimmed by
+        // Update.
+        if (Condition())
+        {
+            var alpha = 1;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+    }
+
+    public virtual bool Condition()
+    {
+        // Enabled while colour is at most complete, so colour can be stepped to complete + 1.
+        return (Globals2.colour > Globals2.complete ? 0 : 1) != 0;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,83 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ArrowTL : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        if (!Condition())
+        {
+            // Disabled arrows start at half alpha until Update's first frame.
+            var alpha = 0.5f;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+    }
+
+    public virtual void Update()
+    {
+        if (!Condition())
+        {
+            var alpha = 0.25f;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+        else if (GetComponent<Renderer>().material.color.a == 0.25)
+        {
+            var alpha = 1;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+    }
+
+    public virtual void OnMouseDown()
+    {
+        // Decrement only while enabled.
+        if (Condition()) Globals2.hat--;
+    }
+
+    public virtual void OnMouseOver()
+    {
+        var alpha = 0.5f;
+        var color = GetComponent<Renderer>().material.color;
+        float newAlpha;
+        color.a = newAlpha = alpha;
+        Color newColor;
+        GetComponent<Renderer>().material.color = newColor = color;
+    }
+
+    public virtual void OnMouseExit()
+    {
+        // Only enabled arrows return to full alpha when hover ends.
+        if (Condition())
+        {
+            var alpha = 1;
+            var color = GetComponent<Renderer>().material.color;
+            float newAlpha;
+            color.a = newAlpha = alpha;
+            Color newColor;
+            GetComponent<Renderer>().material.color = newColor = color;
+        }
+    }
+
+    public virtual bool Condition()
+    {
+        // Enabled only while hat is above 0, so hat cannot go negative.
+        return (Globals2.hat <= 0 ? 0 : 1) != 0;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+[System.Serializable]
+public class BackStoryb : MonoBehaviour
+{
+	public StoryControl2 nextbtn ;
+	/// <summary>
+	/// Steps the story back one page; there is no lower bound here.
+	/// </summary>
+	public virtual void OnMouseDown ()
+	{
+		nextbtn.story = nextbtn.story - 1;
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class BuildingPartCode : MonoBehaviour
+{
+    public DuckControl dc;
+
+    /// <summary>
+    /// Pushes the duck back by one frame of scroll, so the building blocks it.
+    /// </summary>
+    public virtual void OnCollisionEnter2D(Collision2D coll)
+    {
+        var other = coll.gameObject;
+        if (other.tag == "Duck")
+        {
+            var x = dc.transform.position.x - dc.xspeed / 100;
+            var position = dc.transform.position;
+            float newX;
+            position.x = newX = (float) x;
+            Vector3 newPosition;
+            dc.transform.position = newPosition = position;
+        }
+    }
+
+    /// <summary>
+    /// Repeats the push each frame of contact so the duck cannot pass.
+    /// </summary>
+    public virtual void OnCollisionStay2D(Collision2D coll)
+    {
+        var other = coll.gameObject;
+        if (other.tag == "Duck")
+        {
+            var x = dc.transform.position.x - dc.xspeed / 100;
+            var position = dc.transform.position;
+            float newX;
+            position.x = newX = (float) x;
+            Vector3 newPosition;
+            dc.transform.position = newPosition = position;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class CavePieceCode : MonoBehaviour
+{
+    public int currentpiece;
+    public GameObject[] pieces;
+    public CavePieceCode othercavepiece;
+    public ClimbingDuck dc;
+
+    public virtual void Start()
+    {
+        ChangeImage();
+    }
+
+    public virtual void Update()
+    {
+        if (dc.go)
+        {
+            // Below -10.8 the piece wraps up 21.6, two piece heights, above its partner.
+            if (!(transform.position.y >= -10.8f))
+            {
+                var y = transform.position.y + 21.6f;
+                var position = transform.position;
+                float newY;
+                position.y = newY = y;
+                Vector3 newPosition;
+                transform.position = newPosition = position;
+                // Random.Range(0, 20) picks 0..19, the pieces indexes.
+                currentpiece = (int) Mathf.Floor(Random.Range(0, 20));
+                ChangeImage();
+                // Piece 0-4 shifts right of the partner by 5, 5-14 aligns, 15-19 shifts left by 5.
+                if (othercavepiece.currentpiece < 5)
+                {
+                    var x = othercavepiece.transform.position.x + 5;
+                    var piecePosition = transform.position;
+                    float newX;
+                    piecePosition.x = newX = x;
+                    Vector3 newPiecePosition;
+                    transform.position = newPiecePosition = piecePosition;
+                }
+                else if (othercavepiece.currentpiece < 15)
+                {
+                    var x = othercavepiece.transform.position.x;
+                    var piecePosition = transform.position;
+                    float newX;
+                    piecePosition.x = newX = x;
+                    Vector3 newPiecePosition;
+                    transform.position = newPiecePosition = piecePosition;
+                }
+                else
+                {
+                    var x = othercavepiece.transform.position.x - 5;
+                    var piecePosition = transform.position;
+                    float newX;
+                    piecePosition.x = newX = x;
+                    Vector3 newPiecePosition;
+                    transform.position = newPiecePosition = piecePosition;
+                }
+            }
+
+            // Caps the gap to the partner at 10.8 so the two stay stacked.
+            if (!(transform.position.y <= othercavepiece.transform.position.y + 10.8f))
+            {
+                var cappedY = othercavepiece.transform.position.y + 10.8f;
+                var cappedPosition = transform.position;
+                float newCappedY;
+                cappedPosition.y = newCappedY = cappedY;
+                Vector3 newCappedPosition;
+                transform.position = newCappedPosition = cappedPosition;
+            }
+        }
+    }
+
+    public virtual void ChangeImage()
+    {
+        // Shows only the piece matching currentpiece; none if out of range.
+        for (var i = 0; i < pieces.Length; i++)
+            if (currentpiece == i)
+                pieces[i].SetActive(true);
+            else
+                pieces[i].SetActive(false);
+    }
+
+    public virtual void Main()
+    {
+    }
+}

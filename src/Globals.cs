@@ -1,0 +1,86 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Globals : MonoBehaviour
+{
+    /// <summary>
+    /// Static values reset when the game launches. They are persisted only through SaveData.
+    /// </summary>
+    [NonSerialized]
+    public static double runxp = 420;
+    [NonSerialized]
+    public static int coins;
+    [NonSerialized]
+    public static int seed = 5;
+    [NonSerialized]
+    public static int blueseed;
+    [NonSerialized]
+    public static double energyxp;
+    [NonSerialized]
+    public static double flyxp;
+    [NonSerialized]
+    public static double swimxp;
+    [NonSerialized]
+    public static bool[] completed = new bool[15];
+    [NonSerialized]
+    public static int[] results = new int[4];
+    [NonSerialized]
+    public static int colour = 1;
+    [NonSerialized]
+    public static bool music = true;
+    [NonSerialized]
+    public static int hat;
+    [NonSerialized]
+    public static int currentrace;
+    [NonSerialized]
+    public static int enelvl;
+    [NonSerialized]
+    public static int currentmusic;
+
+
+    public static void SaveData() {
+	    // Nothing is saved while a challenge is active, so challenge play never changes stored
+	    // progress.
+	    if (G.currentchallenge == 0) {
+		    PlayerPrefs.SetInt("music",  (music? 1 : 0));
+		    PlayerPrefs.SetInt("coins",  coins);
+    		PlayerPrefs.SetInt("seed",  seed);
+    		PlayerPrefs.SetInt("blueseed",  blueseed);
+	    	// PlayerPrefs has only float storage, so the double XP values lose precision here.
+	    	PlayerPrefs.SetFloat("energyxp",  (float)energyxp);
+    		PlayerPrefs.SetFloat("flyxp",  (float)flyxp);
+	    	PlayerPrefs.SetFloat("runxp",  (float)runxp);
+	    	PlayerPrefs.SetFloat("swimxp", (float)swimxp);
+    		PlayerPrefs.SetInt("colour",  colour);
+    		PlayerPrefs.SetInt("hat",  hat);
+    		string s = string.Empty;
+    		// One character per race, in 't'/'f' form, 15 characters in all.
+    		for (int i = 0; i < completed.Length; i++) {
+	    		s = s + (completed[i] ? "t" : "f");
+		    }
+	    PlayerPrefs.SetString("completed", s); 
+	    }
+	}
+	
+	/// <summary>
+	/// These values match the field initializers, except runxp, which starts at 420 in memory but
+	/// resets to 0 here. DeleteData writes storage only and leaves the in-memory fields as they
+	/// are.
+	/// </summary>
+	public static void DeleteData() {
+		PlayerPrefs.SetInt("music",  1);
+		PlayerPrefs.SetInt("coins",  0);
+		PlayerPrefs.SetInt("seed",  5);
+		PlayerPrefs.SetInt("blueseed",  0);
+		PlayerPrefs.SetFloat("energyxp",  0);
+		PlayerPrefs.SetFloat("flyxp",  0);
+		PlayerPrefs.SetFloat("runxp", 0);
+		PlayerPrefs.SetFloat("swimxp",  0);
+		PlayerPrefs.SetInt("colour", 1);
+		PlayerPrefs.SetInt("hat", 0);
+		// This is 15 'f' characters, one for each element of completed.
+		PlayerPrefs.SetString("completed", "fffffffffffffff"); 
+	}
+
+}

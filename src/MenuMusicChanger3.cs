@@ -1,0 +1,28 @@
+[System.Serializable]
+public class MenuMusicChanger3 : UnityEngine.MonoBehaviour
+{
+    public musictypes whatmusic;
+    public UnityEngine.AudioSource menumusic;
+    public MenuMusicChanger3()
+    {
+    }
+    public virtual void Start()
+    {
+        this.menumusic = ((UnityEngine.AudioSource)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.AudioSource)));
+        UnityEngine.MonoBehaviour.print((object)Globals3.currentmusic);
+        // While music is on, the menu's own source stays enabled and currentmusic is overwritten.
+        // A MusicChanger3 whose whatmusic differs from that value then survives its Awake check.
+        if (Globals3.music)
+        {
+            Globals3.currentmusic = (musictypes)1238292;
+            return;
+        }
+        ((UnityEngine.Behaviour)this.menumusic).enabled = false;
+    }
+    public virtual void Update()
+    {
+    }
+    public virtual void Main()
+    {
+    }
+}

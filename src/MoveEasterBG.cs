@@ -1,0 +1,34 @@
+[System.Serializable]
+public class MoveEasterBG : UnityEngine.MonoBehaviour
+{
+    public DuckControl duckcode;
+    public double coefficient;
+    public double width;
+    public MoveEasterBG()
+    {
+    }
+    public virtual void Start()
+    {
+    }
+    /// <summary>
+    /// Parallax layer whose wrap distance is set by width. The jump equals the threshold, so x
+    /// stays between -width and 0.
+    /// </summary>
+    public virtual void Update()
+    {
+        double x = ((UnityEngine.Component)this).transform.position.x - (double)this.duckcode.xspeed / this.coefficient;
+        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        position.x = (float)x;
+        ((UnityEngine.Component)this).transform.position = position;
+        if (((UnityEngine.Component)this).transform.position.x < -this.width)
+        {
+            double x2 = ((UnityEngine.Component)this).transform.position.x + this.width;
+            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            position2.x = (float)x2;
+            ((UnityEngine.Component)this).transform.position = position2;
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

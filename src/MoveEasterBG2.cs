@@ -1,0 +1,34 @@
+[System.Serializable]
+public class MoveEasterBG2 : UnityEngine.MonoBehaviour
+{
+    public RunningDuckC duckcode;
+    public double coefficient;
+    public double width;
+    public MoveEasterBG2()
+    {
+    }
+    public virtual void Start()
+    {
+    }
+    /// <summary>
+    /// Same scrolling as MoveEasterBG but driven by RunningDuckC. The jump of width keeps x between
+    /// -width and 0.
+    /// </summary>
+    public virtual void Update()
+    {
+        double x = ((UnityEngine.Component)this).transform.position.x - (double)this.duckcode.xspeed / this.coefficient;
+        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        position.x = (float)x;
+        ((UnityEngine.Component)this).transform.position = position;
+        if (((UnityEngine.Component)this).transform.position.x < -this.width)
+        {
+            double x2 = ((UnityEngine.Component)this).transform.position.x + this.width;
+            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            position2.x = (float)x2;
+            ((UnityEngine.Component)this).transform.position = position2;
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,31 @@
+[System.Serializable]
+public class MoveRunningBG : UnityEngine.MonoBehaviour
+{
+    public RunningDuck dc;
+    public double coefficient;
+    public MoveRunningBG()
+    {
+    }
+    public virtual void Start()
+    {
+    }
+    public virtual void Update()
+    {
+        // A larger coefficient scrolls slower. Wrapping at -26.675 by +17.075 needs tiles that
+        // repeat every 17.075 units.
+        double x = ((UnityEngine.Component)this).transform.position.x - (double)this.dc.xspeed / this.coefficient;
+        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        position.x = (float)x;
+        ((UnityEngine.Component)this).transform.position = position;
+        if (((UnityEngine.Component)this).transform.position.x < -26.675f)
+        {
+            float x2 = ((UnityEngine.Component)this).transform.position.x + 17.075f;
+            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            position2.x = x2;
+            ((UnityEngine.Component)this).transform.position = position2;
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,57 @@
+[System.Serializable]
+public class ObstacleCode : UnityEngine.MonoBehaviour
+{
+    public SwimmingDuck dc;
+    public UnityEngine.GameObject[] ob;
+    public ObstacleCode()
+    {
+    }
+    /// <summary>
+    /// One variant is chosen before the first frame, so the obstacle never starts with several
+    /// variants active.
+    /// </summary>
+    public virtual void Start()
+    {
+        this.ChangeToRandomObstacle();
+    }
+    public virtual void Update()
+    {
+        if (this.dc.go)
+        {
+            float x = ((UnityEngine.Component)this).transform.position.x - this.dc.xspeed;
+            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+            position.x = x;
+            ((UnityEngine.Component)this).transform.position = position;
+            // Past -15 it wraps forward by 30 to about x = 15 and shows a newly drawn variant.
+            if (((UnityEngine.Component)this).transform.position.x < -15)
+            {
+                float x2 = ((UnityEngine.Component)this).transform.position.x + 30f;
+                UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+                position2.x = x2;
+                ((UnityEngine.Component)this).transform.position = position2;
+                this.ChangeToRandomObstacle();
+            }
+        }
+    }
+    public virtual void ChangeToRandomObstacle()
+    {
+        // Floor(value*6) yields an index from 0 to 5.
+        float num = UnityEngine.Mathf.Floor(UnityEngine.Random.value * 6f);
+        // Exactly the element at that index is activated and every other element is deactivated.
+        // If the index is beyond the array, none are active.
+        for (int i = 0; i < this.ob.Length; i++)
+        {
+            if (i == (int)num)
+            {
+                this.ob[i].SetActive(true);
+            }
+            else
+            {
+                this.ob[i].SetActive(false);
+            }
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

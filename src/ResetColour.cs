@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ResetColour : MonoBehaviour
+{//Summary=Click this to reset the duck's colour
+    public ResetColour ()
+    {
+    }
+
+    public void OnMouseDown ()
+    {
+	Globals.colour = 1;
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class SkillText3 : MonoBehaviour{
+ 	public DynamicText tm;
+ 	public skills skill;
+ 	public string frenchskill;
+ 	public bool shorthand;
+ 	
+ 	public virtual void Update(){
+ 		float temp;
+ 		// Anything that is not Run, Flying, Swim or Climb reads energy.
+ 		if (skill == skills.Run)
+ 			temp = (float)(Globals3.runxp/10);
+ 		else if (skill == skills.Flying)
+ 			temp = (float)(Globals3.flyxp/10);
+ 		else if (skill == skills.Swim)
+ 			temp = (float)(Globals3.swimxp/10);
+ 		else if (skill == skills.Climb)
+ 			temp = (float)(Globals3.climbxp/10);
+ 		else
+ 			temp = (float)(Globals3.energyxp/10);
+ 		// The enum name is used as the English label.
+ 		tm.SetText(MultiTranslate(skill+"", frenchskill)+": "+(shorthand ? "Lvl" : "Level" )+" "+Mathf.Floor(temp));
+ 		
+ 	}
+ 	
+ 	public virtual string MultiTranslate(string english, string french){
+ 		if (G.language == Languages.English){
+				return english;
+		}else if (G.language == Languages.French){
+			return french;
+		}else{
+			return english;
+		}
+	}
+} // END SkillText3

@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Water surface: any racer that touches it by tag switches to swim mode. Each tag maps to a fixed
+/// reference.
+/// </summary>
+[Serializable]
+public class WaterCode : MonoBehaviour
+{
+    public RaceDuckCode dc;
+    public EnemyDuckCode e1;
+    public EnemyDuckCode e2;
+    public EnemyDuckCode e3;
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnCollisionEnter2D(Collision2D coll)
+    {
+        GameObject g = coll.gameObject;
+        if (g.tag == "Duck") dc.mode = "swim";
+        if (g.tag == "Enemy1") e1.mode = "swim";
+        if (g.tag == "Enemy2") e2.mode = "swim";
+        if (g.tag == "Enemy3") e3.mode = "swim";
+    }
+}
