@@ -22,7 +22,7 @@ public class BuildingCode : MonoBehaviour
 
     public virtual void Start()
     {
-        var buildingY = Random.Range(-3.2f, 3.2f);
+        var buildingY = UnityEngine.Random.Range(-3.2f, 3.2f);
         var buildingPosition = building.transform.position;
         float newBuildingY;
         buildingPosition.y = newBuildingY = buildingY;
@@ -43,13 +43,13 @@ public class BuildingCode : MonoBehaviour
         // is dead.
         if (!(transform.position.x >= -14) && !dc.dead)
         {
-            var respawnX = Random.value * 60 + 19.2f + dc.xspeed / 100 * 3;
+            var respawnX = UnityEngine.Random.value * 60 + 19.2f + dc.xspeed / 100 * 3;
             var respawnPosition = transform.position;
             float newRespawnX;
             respawnPosition.x = newRespawnX = (float) respawnX;
             Vector3 newRespawnPosition;
             transform.position = newRespawnPosition = respawnPosition;
-            var buildingY = Random.Range(-3.2f, 3.2f);
+            var buildingY = UnityEngine.Random.Range(-3.2f, 3.2f);
             var buildingPosition = building.transform.position;
             float newBuildingY;
             buildingPosition.y = newBuildingY = buildingY;

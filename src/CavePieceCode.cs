@@ -29,7 +29,7 @@ public class CavePieceCode : MonoBehaviour
                 Vector3 newPosition;
                 transform.position = newPosition = position;
                 // Random.Range(0, 20) picks 0..19, the pieces indexes.
-                currentpiece = (int) Mathf.Floor(Random.Range(0, 20));
+                currentpiece = (int) Mathf.Floor(UnityEngine.Random.Range(0, 20));
                 ChangeImage();
                 // Piece 0-4 shifts right of the partner by 5, 5-14 aligns, 15-19 shifts left by 5.
                 if (othercavepiece.currentpiece < 5)

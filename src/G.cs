@@ -61,4 +61,16 @@ public partial class G : MonoBehaviour
 		return s;
 	}
 
+	/// <summary>
+	/// The inverse of ConvertBoolToString: 't' is true, anything else false. One slot per
+	/// challenge, so a missing key gives all 20 slots false.
+	/// </summary>
+	public static bool[] ConvertStringToBool(string input) {
+		bool[] output = new bool[challengescomplete.Length];
+		for (int i = 0; i < input.Length && i < output.Length; i++) {
+			output[i] = input[i] == 't';
+		}
+		return output;
+	}
+
 }

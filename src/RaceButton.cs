@@ -4,6 +4,8 @@ public class RaceButton : UnityEngine.MonoBehaviour
     public int raceNumber;
     public string levelToLoad;
     public int enemyLevel;
+    public bool ducklife2;
+    public bool ducklife3;
     public RaceButton()
     {
     }
@@ -11,8 +13,21 @@ public class RaceButton : UnityEngine.MonoBehaviour
     {
         // The globals are set before loading, so the next scene can read the chosen race and enemy
         // level.
-        Globals.currentrace = this.raceNumber;
-        Globals.enelvl = this.enemyLevel;
+        if (this.ducklife2)
+        {
+            Globals2.currentrace = this.raceNumber;
+            Globals2.enelvl = this.enemyLevel;
+        }
+        else if (this.ducklife3)
+        {
+            Globals3.currentrace = this.raceNumber;
+            Globals3.enelvl = this.enemyLevel;
+        }
+        else
+        {
+            Globals.currentrace = this.raceNumber;
+            Globals.enelvl = this.enemyLevel;
+        }
         // Loads the scene by name, so levelToLoad must match a scene in the build.
         UnityEngine.Application.LoadLevel(this.levelToLoad);
     }

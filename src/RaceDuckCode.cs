@@ -69,9 +69,9 @@ public class RaceDuckCode : MonoBehaviour
         }
 		else
 		{
-			runxp = Globals.runxp;
-			flyxp = Globals.flyxp;
-			swimxp = Globals.swimxp;
+			runxp = (float)Globals.runxp;
+			flyxp = (float)Globals.flyxp;
+			swimxp = (float)Globals.swimxp;
 			climbxp = 0;
 			currentrace = Globals.currentrace;
 		}

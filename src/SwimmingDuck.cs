@@ -42,7 +42,7 @@ public class SwimmingDuck : MonoBehaviour
         {
             if (go)
             {
-                scoretext.gameObject.active = true;
+                ShowScore();
                 // Obstacle push-back grows by 0.00005 every frame, so collisions get harsher over
                 // time, e.g. 0.1 at the start and 0.13 after 600 frames.
                 xspeed += 5e-05f;
@@ -172,15 +172,15 @@ public class SwimmingDuck : MonoBehaviour
                 done = true;
                 gameover.SetActive(true);
                 scoretext.gameObject.SetActive(false);
-                distancetext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Mathf.Round(scoretext.score))));
+                distancetext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Mathf.Round((float)scoretext.score))));
                 coinstext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,coins)));
                 // XP is distance divided by 40 and rounded, e.g. a distance of 1000 gives 25 XP.
-                xptext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Mathf.Round(scoretext.score / 40))));
+                xptext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Mathf.Round((float)(scoretext.score / 40)))));
                 if (ducklife2)
                 {
                     Globals2.coins += coins;
                     totalcoinstext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Globals2.coins)));
-                    Globals2.swimxp += Mathf.Round(scoretext.score / 40);
+                    Globals2.swimxp += Mathf.Round((float)(scoretext.score / 40));
                 }
                 else
                 {
@@ -192,7 +192,7 @@ public class SwimmingDuck : MonoBehaviour
                         // e.g. 1000 in league 2, and it never goes above 1500.
                         if (!(Globals3.swimxp >= Globals3.currentleague * 500))
                         {
-                            Globals3.swimxp += Mathf.Round(scoretext.score / 40);
+                            Globals3.swimxp += Mathf.Round((float)(scoretext.score / 40));
                             if (!(Globals3.swimxp <= Globals3.currentleague * 500)) Globals3.swimxp = Globals3.currentleague * 500;
                         }
                         if (!(Globals3.swimxp <= 1500)) Globals3.swimxp = 1500;
@@ -201,12 +201,17 @@ public class SwimmingDuck : MonoBehaviour
                     {
                         Globals.coins += coins;
                         totalcoinstext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Globals.coins)));
-                        Globals.swimxp += Mathf.Round(scoretext.score / 40);
+                        Globals.swimxp += Mathf.Round((float)(scoretext.score / 40));
                         if (!(Globals.swimxp <= 1500)) Globals.swimxp = 1500;
                     }
                 }
             }
         }
+    }
+
+    public virtual void ShowScore()
+    {
+        scoretext.gameObject.active = true;
     }
 
     /// <summary>

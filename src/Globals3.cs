@@ -1,0 +1,67 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Globals3 : MonoBehaviour
+{
+    /// <summary>
+    /// Game 3's static values, reset when the game launches.
+    /// </summary>
+    [NonSerialized]
+    public static float runxp;
+    [NonSerialized]
+    public static float flyxp;
+    [NonSerialized]
+    public static float swimxp;
+    [NonSerialized]
+    public static float climbxp;
+    [NonSerialized]
+    public static float energyxp;
+    [NonSerialized]
+    public static int coins;
+    /// <summary>
+    /// The highest race won.
+    /// </summary>
+    [NonSerialized]
+    public static int complete;
+    [NonSerialized]
+    public static musictypes currentmusic;
+    [NonSerialized]
+    public static int currentrace;
+    [NonSerialized]
+    public static int enelvl;
+    [NonSerialized]
+    public static bool music = true;
+    [NonSerialized]
+    public static int[] results = new int[4];
+    /// <summary>
+    /// 1 amateur, 2 advanced, 3 professional.
+    /// </summary>
+    [NonSerialized]
+    public static int currentleague;
+    /// <summary>
+    /// The player's breed, 1 to 4: strong, fast, fly, swim.
+    /// </summary>
+    [NonSerialized]
+    public static int ducktype = 1;
+    /// <summary>
+    /// The arcade character, 1 to 4, in the same order as ducktype.
+    /// </summary>
+    [NonSerialized]
+    public static int character;
+
+	/// <summary>
+	/// Writes game 3's start values under keys of its own, leaving the other games' keys alone.
+	/// </summary>
+	public static void DeleteData() {
+		PlayerPrefs.SetInt("music3", 1);
+		PlayerPrefs.SetInt("coins3", 0);
+		PlayerPrefs.SetFloat("energyxp3", 0);
+		PlayerPrefs.SetFloat("flyxp3", 0);
+		PlayerPrefs.SetFloat("runxp3", 0);
+		PlayerPrefs.SetFloat("swimxp3", 0);
+		PlayerPrefs.SetFloat("climbxp3", 0);
+		PlayerPrefs.SetInt("complete3", 0);
+	}
+
+}

@@ -1,0 +1,6 @@
+public enum leagues
+{
+    amateur,
+    advanced,
+    professional
+}

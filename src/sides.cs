@@ -1,0 +1,5 @@
+public enum sides
+{
+    left,
+    right
+}
