@@ -8,7 +8,7 @@ public class Globals : MonoBehaviour
     /// Static values reset when the game launches. They are persisted only through SaveData.
     /// </summary>
     [NonSerialized]
-    public static double runxp = 420;
+    public static double runxp;
     [NonSerialized]
     public static int coins;
     [NonSerialized]
@@ -64,9 +64,8 @@ public class Globals : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// These values match the field initializers, except runxp, which starts at 420 in memory but
-	/// resets to 0 here. DeleteData writes storage only and leaves the in-memory fields as they
-	/// are.
+	/// These values match the field initializers. DeleteData writes storage only and leaves the
+	/// in-memory fields as they are.
 	/// </summary>
 	public static void DeleteData() {
 		PlayerPrefs.SetInt("music",  1);
