@@ -102,7 +102,7 @@ public class FlyingTests : Scene
         part.dc = duck;
         float x = duck.transform.position.x;
         Host.Collide(part.gameObject, duck.gameObject);
-        Assert.Equal(x - 0.5f, duck.transform.position.x, 3);
+        Assert.Equal(x - duck.xspeed / 100, duck.transform.position.x, 3);
     }
 
     [Fact]
