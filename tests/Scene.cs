@@ -48,3 +48,9 @@ public abstract class Scene
 
     protected static string LastLevel { get { return Host.levelsLoaded.LastOrDefault(); } }
 }
+
+public static class Destroyed
+{
+    /// <summary>True once the host no longer runs the object: destroyed, as Unity's == null tells.</summary>
+    public static bool destroyed(this GameObject go) { return go.GetComponent<Transform>() == null; }
+}
