@@ -8,6 +8,7 @@ public class FlyingTests : Scene
     KeepScore score;
     TextMesh speed, coins;
     GameObject coin;
+    Component[] layers;
 
     /// <summary>Game 1's flying training, wired as its scene is.</summary>
     DuckControl Build(bool ducklife2 = false, bool ducklife3 = false)
@@ -42,6 +43,13 @@ public class FlyingTests : Scene
         building.warning = Go();
         building.building = Go();
         building.transform.position = new Vector3(30, 0, 0);
+        var bg = Make<MoveBG>();
+        var london = Make<MoveLondonBG>();
+        var easter = Make<MoveEasterBG>();
+        bg.duckcode = london.duckcode = easter.duckcode = duck;
+        bg.coefficient = london.coefficient = easter.coefficient = 10;
+        easter.width = 12;
+        layers = new Component[] { bg, london, easter };
         return duck;
     }
 
@@ -68,6 +76,9 @@ public class FlyingTests : Scene
         Assert.Equal("" + xp, duck.xptext.text);
         Assert.Equal("1", coins.text);
         Assert.False(coins.GetComponent<Renderer>().enabled);
+        Assert.InRange(layers[0].transform.position.x, -26.675f, -9.6f);
+        Assert.InRange(layers[1].transform.position.x, -8.55f, 0);
+        Assert.InRange(layers[2].transform.position.x, -12f, 0);
     }
 
     [Theory]

@@ -118,6 +118,13 @@ public class RunningTests : Scene
         log.sr = log.gameObject.AddComponent<SpriteRenderer>();
         log.sprites = Sprites(2);
         log.gameObject.AddComponent<Rigidbody2D>();
+        var ball = Make<TennisBallCodeB>();
+        ball.dc = duck;
+        ball.gameObject.AddComponent<Rigidbody2D>();
+        ball.transform.position = new Vector3(-10.5f, 3, 0);
+        var speed = Make<KeepRunSpeedB>();
+        speed.duckcode = duck;
+        speed.tm = Text();
         Make<MoveRunningCoinB>().dc = duck;
         Make<RunningCloudB>().dc = duck;
         Make<MoveLondonBG2>().duckcode = duck;
@@ -126,6 +133,9 @@ public class RunningTests : Scene
         Host.Press(0, 0);
         Host.Update(20);
         Assert.Equal(-duck.xspeed * 150, log.GetComponent<Rigidbody2D>().velocity.x, 3);
+        Assert.Equal(0f, ball.transform.position.y);
+        Assert.InRange(ball.transform.position.x, 9f, 30f);
+        Assert.Equal("3mph", speed.tm.text);
         duck.scoretext.score = 400;
         Host.Collide(log.gameObject, duck.gameObject);
         Assert.True(duck.dead);
