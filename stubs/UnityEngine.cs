@@ -216,12 +216,12 @@ namespace UnityEngine
         public readonly List<string> triggers = new List<string>();
         string state = "Base Layer.Still";
         public float speed = 1;
-        public bool playing = true;
 
         public void SetBool(string name, bool value) { bools[name] = value; }
         public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
         public void SetTrigger(string name) { triggers.Add(name); }
-        public void StopPlayback() { playing = false; }
+        /// <summary>With no clips there is nothing playing to stop.</summary>
+        public void StopPlayback() { }
 
         /// <summary>Host side: with no clips, the host moves the state as a controller would.</summary>
         public void Play(string statePath) { state = statePath; }
