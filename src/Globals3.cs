@@ -8,15 +8,15 @@ public class Globals3 : MonoBehaviour
     /// Game 3's static values, reset when the game launches.
     /// </summary>
     [NonSerialized]
-    public static float runxp;
+    public static double runxp;
     [NonSerialized]
-    public static float flyxp;
+    public static double flyxp;
     [NonSerialized]
-    public static float swimxp;
+    public static double swimxp;
     [NonSerialized]
-    public static float climbxp;
+    public static double climbxp;
     [NonSerialized]
-    public static float energyxp;
+    public static double energyxp;
     [NonSerialized]
     public static int coins;
     /// <summary>

@@ -26,18 +26,18 @@ public class RaceDuckCode : MonoBehaviour
 	{
 		if (ducklife2)
 		{
-			runxp = Globals2.runxp;
-			flyxp = Globals2.flyxp;
-			swimxp = Globals2.swimxp;
-			climbxp = Globals2.climbxp;
+			runxp = (float)Globals2.runxp;
+			flyxp = (float)Globals2.flyxp;
+			swimxp = (float)Globals2.swimxp;
+			climbxp = (float)Globals2.climbxp;
 			currentrace = Globals2.currentrace;
 		}
 		else if (ducklife3)
 		{
-			runxp = Globals3.runxp;
-			flyxp = Globals3.flyxp;
-			swimxp = Globals3.swimxp;
-			climbxp = Globals3.climbxp;
+			runxp = (float)Globals3.runxp;
+			flyxp = (float)Globals3.flyxp;
+			swimxp = (float)Globals3.swimxp;
+			climbxp = (float)Globals3.climbxp;
 			currentrace = Globals3.currentrace;
 			// Breed modifiers scale the copied levels once per race. They only apply when
 			// ducklife3 is set, because ducklife2 is checked first.

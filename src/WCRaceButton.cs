@@ -16,6 +16,7 @@ public class WCRaceButton : MonoBehaviour
         if (AllRacesCompleted())
         {
             Globals.currentrace = raceNumber;
+            Globals.enelvl = enemyLevel;
             UnityEngine.Application.LoadLevel(levelToLoad);
         }
     }

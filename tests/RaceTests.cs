@@ -179,6 +179,8 @@ public class RaceTests : RaceScene
     [Fact]
     public void TheWorldChampionshipOpensOnlyOnceRacesOneToTwelveAreWon()
     {
+        Host.Click(Button(5, 200).gameObject);
+        Host.levelsLoaded.Clear();
         var padlock = Make<TickOrPadlockCode>();
         padlock.padlock = true;
         padlock.sr = padlock.gameObject.AddComponent<SpriteRenderer>();
@@ -186,6 +188,7 @@ public class RaceTests : RaceScene
         var button = Make<WCRaceButton>();
         button.raceNumber = 13;
         button.levelToLoad = "WCStory";
+        button.enemyLevel = 1400;
         for (int i = 1; i < 12; i++) Globals.completed[i] = true;
         Host.Click(button.gameObject);
         Assert.Empty(Host.levelsLoaded);
@@ -198,6 +201,7 @@ public class RaceTests : RaceScene
         open.nothing = new Sprite("nothing");
         Host.Click(button.gameObject);
         Assert.Equal("WCStory", LastLevel);
+        Assert.Equal(1400, Globals.enelvl);
         Assert.Equal("nothing", open.sr.sprite.name);
 
         var story = Make<WCStoryControl>();

@@ -31,6 +31,11 @@ public class StatsTests : Scene
         Assert.Equal("66", stats2.xptxt.text);
         Assert.Equal("Beginner", stats2.ranktxt.text);
         Assert.Equal("Sprinter", stats2.ducktypetxt.text);
+        Globals2.flyxp = 1233; Globals2.swimxp = 356; Globals2.runxp = 789; Globals2.energyxp = 41;
+        var exact = Stats<StatsCode2>();
+        Host.Update();
+        Assert.Equal("2419", exact.totaltxt.text);
+        Assert.Equal("241.9", exact.xptxt.text);
     }
 
     [Fact]
