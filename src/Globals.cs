@@ -5,7 +5,8 @@ using UnityEngine;
 public class Globals : MonoBehaviour
 {
     /// <summary>
-    /// Static values reset when the game launches. They are persisted only through SaveData.
+    /// Static values reset when the game launches. They are persisted only through SaveData and
+    /// read back through LoadData.
     /// </summary>
     [NonSerialized]
     public static double runxp;
@@ -64,8 +65,28 @@ public class Globals : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// These values match the field initializers. DeleteData writes storage only and leaves the
-	/// in-memory fields as they are.
+	/// A missing key keeps the launch value, so an unsaved game loads as a new one.
+	/// </summary>
+	public static void LoadData() {
+		music = PlayerPrefs.GetInt("music", 1) == 1;
+		coins = PlayerPrefs.GetInt("coins", 0);
+		seed = PlayerPrefs.GetInt("seed", 5);
+		blueseed = PlayerPrefs.GetInt("blueseed", 0);
+		energyxp = PlayerPrefs.GetFloat("energyxp", 0);
+		flyxp = PlayerPrefs.GetFloat("flyxp", 0);
+		runxp = PlayerPrefs.GetFloat("runxp", 0);
+		swimxp = PlayerPrefs.GetFloat("swimxp", 0);
+		colour = PlayerPrefs.GetInt("colour", 1);
+		hat = PlayerPrefs.GetInt("hat", 0);
+		string s = PlayerPrefs.GetString("completed", "fffffffffffffff");
+		for (int i = 0; i < completed.Length; i++) {
+			completed[i] = i < s.Length && s[i] == 't';
+		}
+	}
+	
+	/// <summary>
+	/// These values match the field initializers. DeleteData writes them to storage, then reads
+	/// them back, so the in-memory fields are wiped too.
 	/// </summary>
 	public static void DeleteData() {
 		PlayerPrefs.SetInt("music",  1);
@@ -80,6 +101,7 @@ public class Globals : MonoBehaviour
 		PlayerPrefs.SetInt("hat", 0);
 		// This is 15 'f' characters, one for each element of completed.
 		PlayerPrefs.SetString("completed", "fffffffffffffff"); 
+		LoadData();
 	}
 
 }

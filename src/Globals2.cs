@@ -40,19 +40,19 @@ public class Globals2 : MonoBehaviour
     public static int[] results = new int[4];
 
 	/// <summary>
-	/// Writes game 2's start values under keys of its own, leaving the other games' keys alone.
+	/// Puts game 2's fields back to their start values, leaving the other games alone.
 	/// </summary>
 	public static void DeleteData() {
-		PlayerPrefs.SetInt("music2", 1);
-		PlayerPrefs.SetInt("coins2", 0);
-		PlayerPrefs.SetFloat("energyxp2", 0);
-		PlayerPrefs.SetFloat("flyxp2", 0);
-		PlayerPrefs.SetFloat("runxp2", 0);
-		PlayerPrefs.SetFloat("swimxp2", 0);
-		PlayerPrefs.SetFloat("climbxp2", 0);
-		PlayerPrefs.SetInt("colour2", 1);
-		PlayerPrefs.SetInt("hat2", 0);
-		PlayerPrefs.SetInt("complete2", 0);
+		music = true;
+		coins = 0;
+		energyxp = 0;
+		flyxp = 0;
+		runxp = 0;
+		swimxp = 0;
+		climbxp = 0;
+		colour = 1;
+		hat = 0;
+		complete = 0;
 	}
 
 }

@@ -51,17 +51,17 @@ public class Globals3 : MonoBehaviour
     public static int character;
 
 	/// <summary>
-	/// Writes game 3's start values under keys of its own, leaving the other games' keys alone.
+	/// Puts game 3's fields back to their start values, leaving the other games alone.
 	/// </summary>
 	public static void DeleteData() {
-		PlayerPrefs.SetInt("music3", 1);
-		PlayerPrefs.SetInt("coins3", 0);
-		PlayerPrefs.SetFloat("energyxp3", 0);
-		PlayerPrefs.SetFloat("flyxp3", 0);
-		PlayerPrefs.SetFloat("runxp3", 0);
-		PlayerPrefs.SetFloat("swimxp3", 0);
-		PlayerPrefs.SetFloat("climbxp3", 0);
-		PlayerPrefs.SetInt("complete3", 0);
+		music = true;
+		coins = 0;
+		energyxp = 0;
+		flyxp = 0;
+		runxp = 0;
+		swimxp = 0;
+		climbxp = 0;
+		complete = 0;
 	}
 
 }

@@ -20,6 +20,12 @@ public abstract class Scene
     protected Scene()
     {
         Host.Reset();
+        Launch();
+    }
+
+    /// <summary>A new launch: every static back at its launch value, the stored prefs kept.</summary>
+    protected static void Launch()
+    {
         foreach (var pair in launch) pair.Key.SetValue(null, Copy(pair.Value));
     }
 
