@@ -18,6 +18,11 @@ public class ClickToReload : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown ()
 	{
-		if (G.iscombo) Application.LoadLevel(G.combolevels[0]);		else Application.LoadLevel(Application.loadedLevelName);
+		if (G.iscombo)
+		{
+			G.combodone = 0;
+			G.challengetarget = G.combotarget[0];
+			Application.LoadLevel(G.combolevels[0]);
+		}		else Application.LoadLevel(Application.loadedLevelName);
 	}
 }

@@ -15,15 +15,28 @@ public class ChallengeTests : Scene
         return challenge;
     }
 
-    [Fact]
-    public void AScoreAtTheTargetCompletesAndSavesTheChallengeAndTrainingOverFailsItForARetry()
+    static void Begin(int challenge, string[] levels, params int[] targets)
     {
-        G.currentchallenge = 5;
-        G.challengetarget = 100;
+        var button = Make<ClickToChallenge>();
+        button.challenge = challenge;
+        button.levels = levels;
+        button.targets = targets;
+        Host.Click(button.gameObject);
+    }
+
+    [Fact]
+    public void AChallengeFromTheListIsCompletedAtItsTargetAndEndsWithProgressAsSaved()
+    {
+        Globals.runxp = 10;
+        Globals.SaveData();
+        Begin(5, new[] { "RunningTraining" }, 100);
+        Assert.Equal("RunningTraining", LastLevel);
+        Assert.True(G.currentchallenge == 5 && !G.iscombo && G.challengetarget == 100);
         var challenge = Challenge("99");
         Host.Update();
         Assert.False(challenge.completed.activeSelf);
         challenge.score.text = "100";
+        Globals.runxp += 50;
         Host.Update();
         Assert.True(challenge.completed.activeSelf && G.challengescomplete[5]);
         Assert.Equal('t', PlayerPrefs.GetString("challengescomplete")[5]);
@@ -37,16 +50,26 @@ public class ChallengeTests : Scene
         Assert.Equal(1000f, lost.score.transform.position.y);
         Host.Click(Make<ClickToReload>().gameObject);
         Assert.Equal(Application.loadedLevelName, LastLevel);
+
+        Make<SaveData>();
+        Host.Update();
+        Assert.Equal(10f, PlayerPrefs.GetFloat("runxp"));
+        Host.Click(Make<ClickToChallengeMenu>().gameObject);
+        Assert.Equal("RetroMenu", LastLevel);
+        Assert.True(G.currentchallenge == 0 && Globals.runxp == 10);
+        Globals.coins = 3;
+        Make<SaveData>();
+        Host.Update();
+        Assert.Equal(3, PlayerPrefs.GetInt("coins"));
+        Assert.Equal(10f, PlayerPrefs.GetFloat("runxp"));
     }
 
     [Fact]
-    public void AComboGoesOnToItsNextLevelAndARetryStartsItOver()
+    public void AComboGoesOnLevelByLevelAndARetryStartsItOverAtLevelOne()
     {
-        G.currentchallenge = 12;
-        G.iscombo = true;
-        G.combolevels = new[] { "RunningTraining", "SwimmingTraining", "FlyingTraining" };
-        G.combotarget = new[] { 10, 20, 30 };
-        G.challengetarget = 10;
+        Begin(12, new[] { "RunningTraining", "SwimmingTraining", "FlyingTraining" }, 10, 20, 30);
+        Assert.Equal("RunningTraining", LastLevel);
+        Assert.True(G.iscombo && G.combodone == 0 && G.challengetarget == 10);
         Globals.currentmusic = Globals2.currentmusic = 4;
         Globals3.currentmusic = (musictypes)7;
         Challenge("15");
@@ -58,13 +81,14 @@ public class ChallengeTests : Scene
         Assert.Equal(musictypes.AmateurMenu, Globals3.currentmusic);
         Host.Click(Make<ClickToReload>().gameObject);
         Assert.Equal("RunningTraining", LastLevel);
+        Assert.True(G.combodone == 0 && G.challengetarget == 10);
 
-        G.combodone = 2;
-        G.challengetarget = 30;
+        foreach (var score in new[] { "10", "20" }) { Challenge(score); Host.Update(); }
+        Assert.Equal("FlyingTraining", LastLevel);
         var last = Challenge("30");
         Host.Update();
         Assert.True(last.completed.activeSelf && G.challengescomplete[12]);
-        Assert.Equal("RunningTraining", LastLevel);
+        Assert.Equal("FlyingTraining", LastLevel);
     }
 
     [Fact]
