@@ -44,8 +44,8 @@ public class ChallengeCode : MonoBehaviour
 			}
 		}		else
 		{
-			// Outside challenges the training-over panel is hidden and the score is moved off
-			// screen.
+			// Once the challenge is decided the training-over panel is hidden and the score is
+			// moved off screen, leaving the result panel.
 			trainingover.SetActive(false);
 			var x = 1000;
 			var pos = score.transform.position;

@@ -10,11 +10,11 @@ public class ClimbBarCodeB : MonoBehaviour
     public RaceDuckCodeb e2;
     public RaceDuckCodeb e3;
     private SpriteRenderer sr;
-    private Sprite spr;
+    public Sprite spr;
 
     public virtual void Start()
     {
-        // spr is private and never set, so the sprite assigned here is spr's default.
+        // Shows the zone sprite set in the Inspector.
         sr = (SpriteRenderer) GetComponent(typeof(SpriteRenderer));
         sr.sprite = spr;
     }

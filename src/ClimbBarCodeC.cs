@@ -10,7 +10,7 @@ public class ClimbBarCodeC : MonoBehaviour
     public RaceDuckCodec e2;
     public RaceDuckCodec e3;
     private SpriteRenderer sr;
-    private Sprite spr;
+    public Sprite spr;
 
     public virtual void Start()
     {

@@ -8,7 +8,7 @@ public class ClimbBarCodeD : MonoBehaviour
     public RaceDuckCoded dc;
     public RaceDuckCoded e1;
     private SpriteRenderer sr;
-    private Sprite spr;
+    public Sprite spr;
 
     public virtual void Start()
     {

@@ -12,7 +12,7 @@ public class MakeDuckFlyB : MonoBehaviour
 	public RaceDuckCodeb e3;
 
 	SpriteRenderer sr;
-	Sprite spr;
+	public Sprite spr;
 
 	void Start(){
 

@@ -12,7 +12,7 @@ public class MakeDuckFlyC : MonoBehaviour
 	public RaceDuckCodec e3;
 
 	SpriteRenderer sr;
-	Sprite spr;
+	public Sprite spr;
 
 	void Start(){
 

@@ -10,7 +10,7 @@ public class MakeDuckFlyD : MonoBehaviour
 	public RaceDuckCoded e1;
 
 	SpriteRenderer sr;
-	Sprite spr;
+	public Sprite spr;
 
 	void Start(){
 

@@ -100,26 +100,27 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 			normalfoot = normalfeet[Globals3.ducktype - 1];
 		}
 		// The breed adjustment scales skills by a fraction of themselves. For example, climbxp 200
-		// becomes 300 with +50%, and flyxp 200 becomes 180 with -10%.
-		if (Globals3.ducktype == 1)
+		// becomes 300 with +50%, and flyxp 200 becomes 180 with -10%. A rival takes its own breed's.
+		int breed = enemy > 0 ? this.GetEnemyType() : Globals3.ducktype;
+		if (breed == 1)
 		{
 			climbxp += (float)(climbxp * 0.5f);
 			flyxp -= (float)(flyxp * 0.1f);
 		}
-		else if (Globals3.ducktype == 2)
+		else if (breed == 2)
 		{
 			climbxp -= (float)(climbxp * 0.1f);
 			flyxp -= (float)(flyxp * 0.1f);
 			runxp += (float)(runxp * 0.25f);
 			swimxp += (float)(swimxp * 0.25f);
 		}
-		else if (Globals3.ducktype == 3)
+		else if (breed == 3)
 		{
 			climbxp -= (float)(climbxp * 0.1f);
 			flyxp += (float)(flyxp * 0.5f);
 			runxp -= (float)(runxp * 0.1f);
 		}
-		else if (Globals3.ducktype == 4)
+		else if (breed == 4)
 		{
 			climbxp -= (float)(climbxp * 0.1f);
 			runxp -= (float)(runxp * 0.1f);

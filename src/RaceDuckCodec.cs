@@ -67,27 +67,28 @@ public class RaceDuckCodec : MonoBehaviour
             arm = arms[Globals3.ducktype-1];
         }
         
-        // These multipliers follow the player's ducktype even on rival ducks, e.g. ducktype 1
+        // These multipliers follow the duck's own type, a rival's from GetEnemyType, e.g. type 1
         // turns climbxp 400 into 600 and flyxp 400 into 360.
-        if(Globals3.ducktype == 1)
+        int type = enemy > 0 ? GetEnemyType() : Globals3.ducktype;
+        if(type == 1)
         {
             climbxp += climbxp*0.5f;
             flyxp -= flyxp*0.1f;
         }
-        if(Globals3.ducktype == 2)
+        if(type == 2)
         {
             climbxp -= climbxp*0.1f;
             flyxp -= flyxp*0.1f;
             runxp += runxp*0.25f;
             swimxp += swimxp*0.25f;
         }		
-        if(Globals3.ducktype == 3)
+        if(type == 3)
         {
             climbxp -= climbxp*0.1f;
             flyxp += flyxp*0.5f;
             runxp -= runxp*0.1f;
         }
-        if(Globals3.ducktype == 4)
+        if(type == 4)
         {
             climbxp -= climbxp*0.1f;
             runxp -= runxp*0.1f;

@@ -59,9 +59,9 @@ public class TitleDuckCode : MonoBehaviour
     public virtual void GenerateDuck()
     {
         speed = UnityEngine.Random.Range(50, 100);
-        // The int Range excludes its upper bound, so the last hat and body are never picked.
-        hat.sprite = hats[UnityEngine.Random.Range(0, hats.Length - 1)];
-        body.sprite = bodies[UnityEngine.Random.Range(0, bodies.Length - 1)];
+        // The int Range excludes its upper bound, so Length lets every hat and body be picked.
+        hat.sprite = hats[UnityEngine.Random.Range(0, hats.Length)];
+        body.sprite = bodies[UnityEngine.Random.Range(0, bodies.Length)];
     }
 
     public virtual void HopRight()

@@ -90,6 +90,7 @@ public class Race3Tests : RaceScene
         Globals3.currentrace = 8;
         Globals3.ducktype = 2;
         Globals3.swimxp = 400;
+        Globals3.enelvl = 500;
         var duck = B("Duck", 0);
         var rivals = new[] { B("Enemy1", 1), B("Enemy2", 2), B("Enemy3", 3) };
         Countdown<CountdownCodeB>(duck, rivals);
@@ -116,6 +117,9 @@ public class Race3Tests : RaceScene
         Host.Trigger(climb.gameObject, duck.gameObject, "OnTriggerStay2D");
         Assert.Equal("fly", rivals[0].mode);
         Assert.Equal("climb", duck.mode);
+        Host.Trigger(climb.gameObject, rivals[0].gameObject, "OnTriggerStay2D");
+        Host.FixedUpdate();
+        Assert.InRange(rivals[0].GetComponent<Rigidbody2D>().velocity.y, 1 + 450 * 1.5f / 250, 1 + 549 * 1.5f / 250);
 
         Host.Update(600);
         Assert.True(duck.dead);
@@ -128,6 +132,7 @@ public class Race3Tests : RaceScene
     {
         Globals3.currentrace = 14;
         Globals3.ducktype = 3;
+        Globals3.enelvl = 500;
         var duck = C("Duck", 0);
         var rivals = new[] { C("Enemy1", 1), C("Enemy2", 2), C("Enemy3", 3) };
         Countdown<CountdownCodeC>(duck, rivals);
@@ -151,6 +156,9 @@ public class Race3Tests : RaceScene
         Assert.True(duck.arms[2].activeSelf && duck.wings[2].activeSelf);
         Host.Trigger(climb.gameObject, duck.gameObject, "OnTriggerExit2D");
         Assert.Equal("run", duck.mode);
+        Host.Trigger(climb.gameObject, rivals[0].gameObject, "OnTriggerStay2D");
+        Host.FixedUpdate();
+        Assert.InRange(rivals[0].GetComponent<Rigidbody2D>().velocity.y, 1 + 450 * 1.5f / 250, 1 + 549 * 1.5f / 250);
     }
 
     [Fact]
