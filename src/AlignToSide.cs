@@ -14,7 +14,7 @@ public class AlignToSide : MonoBehaviour
 	public virtual void Update ()
 	{
 		var ratio = (float)0;
-		var v2 = new Vector2((float)Screen.width, (float)Screen.height);
+		var v2 = new Vector2(Screen.width, Screen.height);
 		ratio = v2.y / v2.x;
 		if (side == sides.left) 
 		{

@@ -6,7 +6,7 @@ using UnityScript.Lang;
 public class Confetti : MonoBehaviour
 {
 	private Vector2 speed;
-	public Vector3 spinspeed = new Vector3((float)0, (float)0, (float)0);
+	public Vector3 spinspeed = new Vector3(0, 0, 0);
 	public virtual void Start ()
 	{
 		StartCode();
@@ -48,16 +48,16 @@ public class Confetti : MonoBehaviour
 		spinspeed.y = UnityEngine.Random.Range(-50f, 50f);
 		spinspeed.z = UnityEngine.Random.Range(-50f, 50f);
 		print(spinspeed);
-		var x = UnityEngine.Random.Range(0.5f, (float)1);
+		var x = UnityEngine.Random.Range(0.5f, 1);
 		var localScale = transform.localScale;
 		localScale.x = x;
 		transform.localScale = localScale;
-		var y = UnityEngine.Random.Range(0.5f, (float)1);
+		var y = UnityEngine.Random.Range(0.5f, 1);
 		var vec = transform.localScale;
 		vec.y = y;
 		transform.localScale = vec;
 		speed.y = UnityEngine.Random.Range(0.05f, 0.2f);
 		speed.x = UnityEngine.Random.Range(-0.05f, 0.05f);
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = new Color32((byte)Mathf.Round(UnityEngine.Random.value * 255), (byte)Mathf.Round(UnityEngine.Random.value * 255), (byte)Mathf.Round(UnityEngine.Random.value * 255), (byte)255);
+		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = new Color32((byte)Mathf.Round(UnityEngine.Random.value * 255), (byte)Mathf.Round(UnityEngine.Random.value * 255), (byte)Mathf.Round(UnityEngine.Random.value * 255), 255);
 	}
 }

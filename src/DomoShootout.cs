@@ -76,8 +76,8 @@ public class DomoShootout : MonoBehaviour
 		pos = transform.position;
 		pos.x = startx;
 		transform.position = pos;
-		if (startx < 0) xspeed = UnityEngine.Random.Range((float)0, 0.2f);		else xspeed = UnityEngine.Random.Range(-0.2f, (float)0);
+		if (startx < 0) xspeed = UnityEngine.Random.Range(0, 0.2f);		else xspeed = UnityEngine.Random.Range(-0.2f, 0);
 		// Launch speed is 0.3 to 0.5 upward.
-		yspeed = 0.3f + UnityEngine.Random.Range((float)0, 0.2f);
+		yspeed = 0.3f + UnityEngine.Random.Range(0, 0.2f);
 	}
 }

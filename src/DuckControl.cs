@@ -59,7 +59,7 @@ public class DuckControl : MonoBehaviour
 		transform.position = new Vector3(transform.position.x, (float)ynew, transform.position.z);
 		
 		// Tilts the sprite from the climb rate. With yspeed 0 the angle is -45 degrees.
-		float newdeg = Mathf.Atan2((float)yspeed*100, (float)xspeed)/(float)Mathf.PI*90-90;
+		float newdeg = Mathf.Atan2((float)yspeed*100, (float)xspeed)/Mathf.PI*90-90;
 		transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, (float)newdeg);
 		
 		if(!onscreen) {
@@ -89,20 +89,20 @@ public class DuckControl : MonoBehaviour
 		dead = true;
 		scoretext.gameObject.active = false;
 		gameoverbg.SetActive(true);
-		distancetext.text = (string)("" + Mathf.Round((float)(scoretext.score)));
-		coinstext.text = (string)("" + (int)coins);
+		distancetext.text = "" + Mathf.Round((float)(scoretext.score));
+		coinstext.text = "" + coins;
 		
-		xptext.text = (string)("" + Mathf.Round((float)(scoretext.score/50)));
+		xptext.text = "" + Mathf.Round((float)(scoretext.score/50));
 		
 		if(ducklife2) { 
 			Globals2.coins += coins;
-			totalcoinstext.text = (string)("" + Globals2.coins);
+			totalcoinstext.text = "" + Globals2.coins;
 			Globals2.flyxp += Mathf.Round((float)(scoretext.score/50));
 		}
 		
 		else if(ducklife3) { 
 			Globals3.coins += coins;
-			totalcoinstext.text = (string)("" + Globals3.coins);
+			totalcoinstext.text = "" + Globals3.coins;
 			// In ducklife3, xp only rises while below 500 times the current league, and it is
 			// clamped to that value, so league 2 caps at 1000. It is also never above 1500.
 			if(Globals3.flyxp < Globals3.currentleague * 500)
@@ -114,7 +114,7 @@ public class DuckControl : MonoBehaviour
 		}
 		else { 
 			Globals.coins += coins;
-			totalcoinstext.text = (string)("" + Globals.coins);
+			totalcoinstext.text = "" + Globals.coins;
 			Globals.flyxp += Mathf.Round((float)(scoretext.score/50));
 			
 			if(Globals.flyxp > 1500) { Globals.flyxp = 1500; }

@@ -18,7 +18,7 @@ public class GUIRatioFixer : MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-	    currentRatio = ((float)Screen.width + 0f)/Screen.height;
+	    currentRatio = (Screen.width + 0f)/Screen.height;
 	    Vector3 scale = transform.localScale;
 	    // On a 4:3 screen, x is scaled by 1.777/1.333, which is about 1.33.
 	    scale.x = (float)(transform.localScale.x * (m_NativeRatio/currentRatio));

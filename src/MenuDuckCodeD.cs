@@ -29,18 +29,18 @@ public class MenuDuckCodeD : UnityEngine.MonoBehaviour
         if (this.wheretomove > 0)
         {
             this.wheretomove -= 1;
-            float x = ((UnityEngine.Component)this).transform.position.x + 0.05555555f;
-            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+            float x = this.transform.position.x + 0.05555555f;
+            UnityEngine.Vector3 position = this.transform.position;
             position.x = x;
-            ((UnityEngine.Component)this).transform.position = position;
+            this.transform.position = position;
         }
         else if (this.wheretomove < 0)
         {
             this.wheretomove += 1;
-            float x = ((UnityEngine.Component)this).transform.position.x - 0.05555555f;
-            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+            float x = this.transform.position.x - 0.05555555f;
+            UnityEngine.Vector3 position = this.transform.position;
             position.x = x;
-            ((UnityEngine.Component)this).transform.position = position;
+            this.transform.position = position;
         }
         else if (UnityEngine.Mathf.Ceil(UnityEngine.Random.value * 100) == 1)
         {
@@ -52,13 +52,13 @@ public class MenuDuckCodeD : UnityEngine.MonoBehaviour
                 // through and tries right.
                 if (UnityEngine.Mathf.Round(UnityEngine.Random.value) == 1)
                 {
-                    if (((UnityEngine.Component)this).transform.position.x > -this.boundary)
+                    if (this.transform.position.x > -this.boundary)
                     {
                         this.HopLeft();
                         return;
                     }
                 }
-                if (((UnityEngine.Component)this).transform.position.x < this.boundary)
+                if (this.transform.position.x < this.boundary)
                 {
                     this.HopRight();
                 }
@@ -71,18 +71,18 @@ public class MenuDuckCodeD : UnityEngine.MonoBehaviour
         // Setting localScale.x to 1 faces the sprite right; -1 in HopLeft mirrors it.
         this.wheretomove = 19;
         int x = 1;
-        UnityEngine.Vector3 localScale = ((UnityEngine.Component)this).transform.localScale;
-        localScale.x = (float)x;
-        ((UnityEngine.Component)this).transform.localScale = localScale;
+        UnityEngine.Vector3 localScale = this.transform.localScale;
+        localScale.x = x;
+        this.transform.localScale = localScale;
     }
     public virtual void HopLeft()
     {
         this.anim.SetTrigger("hop");
         this.wheretomove = -19;
         int x = -1;
-        UnityEngine.Vector3 localScale = ((UnityEngine.Component)this).transform.localScale;
-        localScale.x = (float)x;
-        ((UnityEngine.Component)this).transform.localScale = localScale;
+        UnityEngine.Vector3 localScale = this.transform.localScale;
+        localScale.x = x;
+        this.transform.localScale = localScale;
     }
     public virtual void Main()
     {

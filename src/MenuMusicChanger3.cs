@@ -8,8 +8,8 @@ public class MenuMusicChanger3 : UnityEngine.MonoBehaviour
     }
     public virtual void Start()
     {
-        this.menumusic = ((UnityEngine.AudioSource)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.AudioSource)));
-        UnityEngine.MonoBehaviour.print((object)Globals3.currentmusic);
+        this.menumusic = ((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource)));
+        UnityEngine.MonoBehaviour.print(Globals3.currentmusic);
         // While music is on, the menu's own source stays enabled and currentmusic is overwritten.
         // A MusicChanger3 whose whatmusic differs from that value then survives its Awake check.
         if (Globals3.music)
@@ -17,7 +17,7 @@ public class MenuMusicChanger3 : UnityEngine.MonoBehaviour
             Globals3.currentmusic = (musictypes)1238292;
             return;
         }
-        ((UnityEngine.Behaviour)this.menumusic).enabled = false;
+        this.menumusic.enabled = false;
     }
     public virtual void Update()
     {

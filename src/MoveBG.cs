@@ -13,18 +13,18 @@ public class MoveBG : UnityEngine.MonoBehaviour
     {
         // Parallax: a larger coefficient scrolls this layer slower than the duck. A coefficient of
         // zero would give an infinite step.
-        double x = ((UnityEngine.Component)this).transform.position.x - (double)this.duckcode.xspeed / this.coefficient;
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        double x = this.transform.position.x - this.duckcode.xspeed / this.coefficient;
+        UnityEngine.Vector3 position = this.transform.position;
         position.x = (float)x;
-        ((UnityEngine.Component)this).transform.position = position;
+        this.transform.position = position;
         // Past -26.675 the layer jumps forward by 17.075 to about -9.6, so its tiles must repeat
         // every 17.075 units.
-        if (((UnityEngine.Component)this).transform.position.x < -26.675f)
+        if (this.transform.position.x < -26.675f)
         {
-            float x2 = ((UnityEngine.Component)this).transform.position.x + 17.075f;
-            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            float x2 = this.transform.position.x + 17.075f;
+            UnityEngine.Vector3 position2 = this.transform.position;
             position2.x = x2;
-            ((UnityEngine.Component)this).transform.position = position2;
+            this.transform.position = position2;
         }
     }
     public virtual void Main()

@@ -13,23 +13,23 @@ public class MoveCloud : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        double x = ((UnityEngine.Component)this).transform.position.x - this.duckcode.xspeed / 100;
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        double x = this.transform.position.x - this.duckcode.xspeed / 100;
+        UnityEngine.Vector3 position = this.transform.position;
         position.x = (float)x;
-        ((UnityEngine.Component)this).transform.position = position;
+        this.transform.position = position;
         // The wrap point -12 and the jump of 24 bring the cloud back at about x = 12, just off the
         // right side.
-        if (((UnityEngine.Component)this).transform.position.x < -12)
+        if (this.transform.position.x < -12)
         {
-            float x2 = ((UnityEngine.Component)this).transform.position.x + 24f;
-            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            float x2 = this.transform.position.x + 24f;
+            UnityEngine.Vector3 position2 = this.transform.position;
             position2.x = x2;
-            ((UnityEngine.Component)this).transform.position = position2;
+            this.transform.position = position2;
             // The integer Range excludes its maximum, so the new height is -2 to 4.
             int y = UnityEngine.Random.Range(-2, 5);
-            UnityEngine.Vector3 position3 = ((UnityEngine.Component)this).transform.position;
-            position3.y = (float)y;
-            ((UnityEngine.Component)this).transform.position = position3;
+            UnityEngine.Vector3 position3 = this.transform.position;
+            position3.y = y;
+            this.transform.position = position3;
         }
     }
     public virtual void Main()

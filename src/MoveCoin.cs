@@ -13,22 +13,22 @@ public class MoveCoin : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        double x = ((UnityEngine.Component)this).transform.position.x - this.duckcode.xspeed / 100;
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        double x = this.transform.position.x - this.duckcode.xspeed / 100;
+        UnityEngine.Vector3 position = this.transform.position;
         position.x = (float)x;
-        ((UnityEngine.Component)this).transform.position = position;
-        if (((UnityEngine.Component)this).transform.position.x < -12)
+        this.transform.position = position;
+        if (this.transform.position.x < -12)
         {
-            float x2 = ((UnityEngine.Component)this).transform.position.x + 24f;
-            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            float x2 = this.transform.position.x + 24f;
+            UnityEngine.Vector3 position2 = this.transform.position;
             position2.x = x2;
-            ((UnityEngine.Component)this).transform.position = position2;
+            this.transform.position = position2;
             // The integer Range excludes its maximum, so the coin reappears at a height of -2 to
             // 3.
             int y = UnityEngine.Random.Range(-2, 4);
-            UnityEngine.Vector3 position3 = ((UnityEngine.Component)this).transform.position;
-            position3.y = (float)y;
-            ((UnityEngine.Component)this).transform.position = position3;
+            UnityEngine.Vector3 position3 = this.transform.position;
+            position3.y = y;
+            this.transform.position = position3;
         }
     }
     /// <summary>
@@ -36,18 +36,18 @@ public class MoveCoin : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter2D(UnityEngine.Collider2D coll)
     {
-        UnityEngine.GameObject gameObject = ((UnityEngine.Component)coll).gameObject;
+        UnityEngine.GameObject gameObject = coll.gameObject;
         if (gameObject.tag == "Duck")
         {
             // Parking the coin at exactly -12 is not below -12. The next Update moves it past the
             // edge, and it wraps to about 12 with a fresh height.
             int num = -12;
-            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
-            position.x = (float)num;
-            ((UnityEngine.Component)this).transform.position = position;
+            UnityEngine.Vector3 position = this.transform.position;
+            position.x = num;
+            this.transform.position = position;
             // Each pickup adds exactly one coin and replays this object's AudioSource.
             this.duckcode.coins = this.duckcode.coins + 1;
-            ((UnityEngine.Component)this).GetComponent<UnityEngine.AudioSource>().Play();
+            this.GetComponent<UnityEngine.AudioSource>().Play();
         }
     }
     public virtual void Main()

@@ -15,16 +15,16 @@ public class MoveLondonBG3 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        double x = ((UnityEngine.Component)this).transform.position.x - (double)this.duckcode.xspeed / this.coefficient;
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        double x = this.transform.position.x - this.duckcode.xspeed / this.coefficient;
+        UnityEngine.Vector3 position = this.transform.position;
         position.x = (float)x;
-        ((UnityEngine.Component)this).transform.position = position;
-        if (((UnityEngine.Component)this).transform.position.x < -8.55f)
+        this.transform.position = position;
+        if (this.transform.position.x < -8.55f)
         {
-            float x2 = ((UnityEngine.Component)this).transform.position.x + 8.55f;
-            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            float x2 = this.transform.position.x + 8.55f;
+            UnityEngine.Vector3 position2 = this.transform.position;
             position2.x = x2;
-            ((UnityEngine.Component)this).transform.position = position2;
+            this.transform.position = position2;
         }
     }
     public virtual void Main()

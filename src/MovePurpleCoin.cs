@@ -10,41 +10,41 @@ public class MovePurpleCoin : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        double x = ((UnityEngine.Component)this).transform.position.x - this.duckcode.xspeed / 100;
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        double x = this.transform.position.x - this.duckcode.xspeed / 100;
+        UnityEngine.Vector3 position = this.transform.position;
         position.x = (float)x;
-        ((UnityEngine.Component)this).transform.position = position;
-        if (((UnityEngine.Component)this).transform.position.x < -12)
+        this.transform.position = position;
+        if (this.transform.position.x < -12)
         {
             // It jumps 34 rather than the plain coins' 24, so it reappears about 10 units further
             // right, near x = 22.
-            float x2 = ((UnityEngine.Component)this).transform.position.x + 34f;
-            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            float x2 = this.transform.position.x + 34f;
+            UnityEngine.Vector3 position2 = this.transform.position;
             position2.x = x2;
-            ((UnityEngine.Component)this).transform.position = position2;
+            this.transform.position = position2;
             // The integer Range excludes its maximum, so the height is -2 to 3.
             int y = UnityEngine.Random.Range(-2, 4);
-            UnityEngine.Vector3 position3 = ((UnityEngine.Component)this).transform.position;
-            position3.y = (float)y;
-            ((UnityEngine.Component)this).transform.position = position3;
+            UnityEngine.Vector3 position3 = this.transform.position;
+            position3.y = y;
+            this.transform.position = position3;
         }
     }
     public virtual void OnTriggerEnter2D(UnityEngine.Collider2D coll)
     {
-        UnityEngine.GameObject gameObject = ((UnityEngine.Component)coll).gameObject;
+        UnityEngine.GameObject gameObject = coll.gameObject;
         if (gameObject.tag == "Duck")
         {
             // On pickup it jumps 70 units ahead instead of being parked at -12, so it returns only
             // after a long stretch.
-            float x = ((UnityEngine.Component)this).transform.position.x + 70f;
-            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+            float x = this.transform.position.x + 70f;
+            UnityEngine.Vector3 position = this.transform.position;
             position.x = x;
-            ((UnityEngine.Component)this).transform.position = position;
+            this.transform.position = position;
             // Each purple coin permanently adds 10 to the duck's xspeed. Every scroller reads that
             // speed, so everything speeds up.
             this.duckcode.xspeed = this.duckcode.xspeed + 10f;
             this.duckcode.coins = this.duckcode.coins + 1;
-            ((UnityEngine.Component)this).GetComponent<UnityEngine.AudioSource>().Play();
+            this.GetComponent<UnityEngine.AudioSource>().Play();
         }
     }
     public virtual void Main()

@@ -13,16 +13,16 @@ public class MoveRunningBG : UnityEngine.MonoBehaviour
     {
         // A larger coefficient scrolls slower. Wrapping at -26.675 by +17.075 needs tiles that
         // repeat every 17.075 units.
-        double x = ((UnityEngine.Component)this).transform.position.x - (double)this.dc.xspeed / this.coefficient;
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        double x = this.transform.position.x - this.dc.xspeed / this.coefficient;
+        UnityEngine.Vector3 position = this.transform.position;
         position.x = (float)x;
-        ((UnityEngine.Component)this).transform.position = position;
-        if (((UnityEngine.Component)this).transform.position.x < -26.675f)
+        this.transform.position = position;
+        if (this.transform.position.x < -26.675f)
         {
-            float x2 = ((UnityEngine.Component)this).transform.position.x + 17.075f;
-            UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+            float x2 = this.transform.position.x + 17.075f;
+            UnityEngine.Vector3 position2 = this.transform.position;
             position2.x = x2;
-            ((UnityEngine.Component)this).transform.position = position2;
+            this.transform.position = position2;
         }
     }
     public virtual void Main()

@@ -12,37 +12,37 @@ public class MoveRunningCoin : UnityEngine.MonoBehaviour
         {
             // Moves by the full xspeed each frame, not xspeed/100 as in MoveCoin, so this xspeed
             // is in units per frame.
-            float x = ((UnityEngine.Component)this).transform.position.x - this.dc.xspeed;
-            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+            float x = this.transform.position.x - this.dc.xspeed;
+            UnityEngine.Vector3 position = this.transform.position;
             position.x = x;
-            ((UnityEngine.Component)this).transform.position = position;
-            if (((UnityEngine.Component)this).transform.position.x < -12)
+            this.transform.position = position;
+            if (this.transform.position.x < -12)
             {
-                float x2 = ((UnityEngine.Component)this).transform.position.x + 24f;
-                UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+                float x2 = this.transform.position.x + 24f;
+                UnityEngine.Vector3 position2 = this.transform.position;
                 position2.x = x2;
-                ((UnityEngine.Component)this).transform.position = position2;
+                this.transform.position = position2;
                 // The float Range includes both ends, so the height is anywhere from -3.5 to 0.
                 float y = UnityEngine.Random.Range(-3.5f, 0f);
-                UnityEngine.Vector3 position3 = ((UnityEngine.Component)this).transform.position;
+                UnityEngine.Vector3 position3 = this.transform.position;
                 position3.y = y;
-                ((UnityEngine.Component)this).transform.position = position3;
+                this.transform.position = position3;
             }
         }
     }
     public virtual void OnTriggerEnter2D(UnityEngine.Collider2D coll)
     {
-        UnityEngine.GameObject gameObject = ((UnityEngine.Component)coll).gameObject;
+        UnityEngine.GameObject gameObject = coll.gameObject;
         if (gameObject.tag == "Duck")
         {
             // Parking at exactly -12 is not below -12. The next moving frame pushes it past the
             // edge, and it wraps to about 12.
             int num = -12;
-            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
-            position.x = (float)num;
-            ((UnityEngine.Component)this).transform.position = position;
+            UnityEngine.Vector3 position = this.transform.position;
+            position.x = num;
+            this.transform.position = position;
             this.dc.coins = this.dc.coins + 1;
-            ((UnityEngine.Component)this).GetComponent<UnityEngine.AudioSource>().Play();
+            this.GetComponent<UnityEngine.AudioSource>().Play();
         }
     }
     public virtual void Main()

@@ -34,11 +34,11 @@ public class MusicBtn : UnityEngine.MonoBehaviour
             // Enabling the AudioSource component lets it play again. Disabling it silences the
             // menu music.
             this.sr.sprite = this.on;
-            ((UnityEngine.Behaviour)this.menumusic).enabled = true;
+            this.menumusic.enabled = true;
             return;
         }
         this.sr.sprite = this.off;
-        ((UnityEngine.Behaviour)this.menumusic).enabled = false;
+        this.menumusic.enabled = false;
     }
     public virtual void Main()
     {

@@ -32,11 +32,11 @@ public class MusicBtn2 : UnityEngine.MonoBehaviour
         if (Globals2.music)
         {
             this.sr.sprite = this.on;
-            ((UnityEngine.Behaviour)this.menumusic).enabled = true;
+            this.menumusic.enabled = true;
             return;
         }
         this.sr.sprite = this.off;
-        ((UnityEngine.Behaviour)this.menumusic).enabled = false;
+        this.menumusic.enabled = false;
     }
     public virtual void Main()
     {

@@ -12,7 +12,7 @@ public class MusicBtn3 : UnityEngine.MonoBehaviour
     {
         // The SpriteRenderer is taken from this object rather than assigned, so it must be on the
         // same object.
-        this.sr = ((UnityEngine.SpriteRenderer)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.SpriteRenderer)));
+        this.sr = ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer)));
         // Must run after sr is set, or ControlMusic would use a null renderer.
         this.ControlMusic();
     }
@@ -25,18 +25,18 @@ public class MusicBtn3 : UnityEngine.MonoBehaviour
     {
         // Only the flag is toggled here; the next Update applies it.
         Globals3.music = !Globals3.music;
-        UnityEngine.MonoBehaviour.print((object)Globals3.music);
+        UnityEngine.MonoBehaviour.print(Globals3.music);
     }
     public virtual void ControlMusic()
     {
         if (Globals3.music)
         {
             this.sr.sprite = this.on;
-            ((UnityEngine.Behaviour)this.menumusic).enabled = true;
+            this.menumusic.enabled = true;
             return;
         }
         this.sr.sprite = this.off;
-        ((UnityEngine.Behaviour)this.menumusic).enabled = false;
+        this.menumusic.enabled = false;
     }
     public virtual void Main()
     {

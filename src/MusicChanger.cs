@@ -11,21 +11,21 @@ public class MusicChanger : UnityEngine.MonoBehaviour
         // a track survives a scene load.
         if (this.whatmusic == Globals.currentmusic || !Globals.music)
         {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+            UnityEngine.Object.Destroy(this.transform.gameObject);
             return;
         }
         // Claiming currentmusic makes any surviving player of another track destroy itself in its
         // next Update.
         Globals.currentmusic = this.whatmusic;
         // The survivor keeps playing across scene loads.
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+        UnityEngine.Object.DontDestroyOnLoad(this.transform.gameObject);
     }
     public virtual void Update()
     {
         // Another changer claimed currentmusic, so this track stops.
         if (this.whatmusic != Globals.currentmusic)
         {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+            UnityEngine.Object.Destroy(this.transform.gameObject);
         }
     }
     public virtual void Main()

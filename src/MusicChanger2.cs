@@ -11,20 +11,20 @@ public class MusicChanger2 : UnityEngine.MonoBehaviour
         // never survive a scene load.
         if (this.whatmusic == Globals2.currentmusic || !Globals2.music)
         {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+            UnityEngine.Object.Destroy(this.transform.gameObject);
             return;
         }
         // Claiming currentmusic makes any other persistent MusicChanger2 destroy itself in its
         // next Update.
         Globals2.currentmusic = this.whatmusic;
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+        UnityEngine.Object.DontDestroyOnLoad(this.transform.gameObject);
     }
     public virtual void Update()
     {
         // Another changer claimed currentmusic, so this track stops.
         if (this.whatmusic != Globals2.currentmusic)
         {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+            UnityEngine.Object.Destroy(this.transform.gameObject);
         }
     }
     public virtual void Main()

@@ -14,17 +14,17 @@ public class MusicChanger3 : UnityEngine.MonoBehaviour
             // Claiming currentmusic makes any persistent changer of another track destroy itself
             // in its next Update.
             Globals3.currentmusic = this.whatmusic;
-            UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+            UnityEngine.Object.DontDestroyOnLoad(this.transform.gameObject);
             return;
         }
-        UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+        UnityEngine.Object.Destroy(this.transform.gameObject);
     }
     public virtual void Update()
     {
         // Another changer claimed currentmusic, so this track stops.
         if (this.whatmusic != Globals3.currentmusic)
         {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+            UnityEngine.Object.Destroy(this.transform.gameObject);
         }
     }
     public virtual void Main()

@@ -18,17 +18,17 @@ public class ObstacleCode : UnityEngine.MonoBehaviour
     {
         if (this.dc.go)
         {
-            float x = ((UnityEngine.Component)this).transform.position.x - this.dc.xspeed;
-            UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+            float x = this.transform.position.x - this.dc.xspeed;
+            UnityEngine.Vector3 position = this.transform.position;
             position.x = x;
-            ((UnityEngine.Component)this).transform.position = position;
+            this.transform.position = position;
             // Past -15 it wraps forward by 30 to about x = 15 and shows a newly drawn variant.
-            if (((UnityEngine.Component)this).transform.position.x < -15)
+            if (this.transform.position.x < -15)
             {
-                float x2 = ((UnityEngine.Component)this).transform.position.x + 30f;
-                UnityEngine.Vector3 position2 = ((UnityEngine.Component)this).transform.position;
+                float x2 = this.transform.position.x + 30f;
+                UnityEngine.Vector3 position2 = this.transform.position;
                 position2.x = x2;
-                ((UnityEngine.Component)this).transform.position = position2;
+                this.transform.position = position2;
                 this.ChangeToRandomObstacle();
             }
         }

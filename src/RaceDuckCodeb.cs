@@ -75,10 +75,10 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 		{
 			// Rival skills are the rival level plus an integer from -50 to 49, since the integer
 			// Random.Range excludes its upper bound. Each skill is drawn separately.
-			runxp = (float)(Globals3.enelvl + UnityEngine.Random.Range(-50, 50));
-			flyxp = (float)(Globals3.enelvl + UnityEngine.Random.Range(-50, 50));
-			swimxp = (float)(Globals3.enelvl + UnityEngine.Random.Range(-50, 50));
-			climbxp = (float)(Globals3.enelvl + UnityEngine.Random.Range(-50, 50));
+			runxp = Globals3.enelvl + UnityEngine.Random.Range(-50, 50);
+			flyxp = Globals3.enelvl + UnityEngine.Random.Range(-50, 50);
+			swimxp = Globals3.enelvl + UnityEngine.Random.Range(-50, 50);
+			climbxp = Globals3.enelvl + UnityEngine.Random.Range(-50, 50);
 			// The anims, wings, swimfeet and normalfeet arrays are indexed by breed minus one, so
 			// each must hold four entries in breed order 1 to 4.
 			int ty2=this.GetEnemyType ();
@@ -93,7 +93,7 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 			flyxp = (float)Globals3.flyxp;
 			swimxp = (float)Globals3.swimxp;
 			climbxp = (float)Globals3.climbxp;
-			currentrace = (int)Globals3.currentrace;
+			currentrace = Globals3.currentrace;
 			anim = anims[Globals3.ducktype - 1];
 			wing = wings[Globals3.ducktype - 1];
 			swimfoot = swimfeet[Globals3.ducktype - 1];
@@ -104,32 +104,32 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 		int breed = enemy > 0 ? this.GetEnemyType() : Globals3.ducktype;
 		if (breed == 1)
 		{
-			climbxp += (float)(climbxp * 0.5f);
-			flyxp -= (float)(flyxp * 0.1f);
+			climbxp += climbxp * 0.5f;
+			flyxp -= flyxp * 0.1f;
 		}
 		else if (breed == 2)
 		{
-			climbxp -= (float)(climbxp * 0.1f);
-			flyxp -= (float)(flyxp * 0.1f);
-			runxp += (float)(runxp * 0.25f);
-			swimxp += (float)(swimxp * 0.25f);
+			climbxp -= climbxp * 0.1f;
+			flyxp -= flyxp * 0.1f;
+			runxp += runxp * 0.25f;
+			swimxp += swimxp * 0.25f;
 		}
 		else if (breed == 3)
 		{
-			climbxp -= (float)(climbxp * 0.1f);
-			flyxp += (float)(flyxp * 0.5f);
-			runxp -= (float)(runxp * 0.1f);
+			climbxp -= climbxp * 0.1f;
+			flyxp += flyxp * 0.5f;
+			runxp -= runxp * 0.1f;
 		}
 		else if (breed == 4)
 		{
-			climbxp -= (float)(climbxp * 0.1f);
-			runxp -= (float)(runxp * 0.1f);
-			swimxp += (float)(swimxp * 0.5f);
+			climbxp -= climbxp * 0.1f;
+			runxp -= runxp * 0.1f;
+			swimxp += swimxp * 0.5f;
 		}
 		// Hop push grows with run skill. For example, runxp 500 gives 3 + 500/500 = 4.
-		jumpsize = (float)(3f + (float)(runxp / 500));
+		jumpsize = 3f + (float)(runxp / 500);
 		// startpos is indexed by race number minus one, so races count from 1.
-		this.transform.position = startpos[(int)Globals3.currentrace - 1].position;
+		this.transform.position = startpos[Globals3.currentrace - 1].position;
 	}
 	
 	public  virtual void FixedUpdate()
@@ -186,7 +186,7 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 					angles.z = newz;
 					this.transform.eulerAngles = angles;
 				}
-				this.GetComponent<UnityEngine.Rigidbody2D>().gravityScale = (float)(2);
+				this.GetComponent<UnityEngine.Rigidbody2D>().gravityScale = 2;
 				this.delay -= 1;
 				if (this.delay <= 0)
 				{
@@ -194,7 +194,7 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 					// The next hop waits fewer steps as run skill rises. For example, runxp 300
 					// gives (1500 - 300)/50 + 24 = 48 steps. runxp above 1500 would make the wait
 					// shorter than 24.
-					this.delay = (double)((1500 - this.runxp) / 50 + 24);
+					this.delay = (1500 - this.runxp) / 50 + 24;
 				}
 			}
 			if (this.mode == "fly")
@@ -207,9 +207,9 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 					this.wing.SetActive(true);
 					velocity = this.GetComponent<UnityEngine.Rigidbody2D>().velocity;
 					// For example, flyxp 300 gives an x speed of 1 + 300/300 = 2.
-					velocity.x = (float)(1 + this.flyxp / 300);
+					velocity.x = 1 + this.flyxp / 300;
 					this.GetComponent<UnityEngine.Rigidbody2D>().velocity = velocity;
-					this.GetComponent<UnityEngine.Rigidbody2D>().gravityScale = (float)(0);
+					this.GetComponent<UnityEngine.Rigidbody2D>().gravityScale = 0;
 					// While the nose is within about 80 degrees above level, the duck keeps
 					// pitching up and climbing at least at x speed 5. Past that it sinks at y
 					// speed -1.
@@ -259,7 +259,7 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 				this.GetComponent<UnityEngine.Rigidbody2D>().velocity = velocity;
 				velocity = this.GetComponent<UnityEngine.Rigidbody2D>().velocity;
 				// For example, climbxp 250 gives an upward speed of 1 + 250/250 = 2.
-				velocity.y = (float)(1 + this.climbxp / 250);
+				velocity.y = 1 + this.climbxp / 250;
 				this.GetComponent<UnityEngine.Rigidbody2D>().velocity = velocity;
 				this.anim.SetBool("climbmode", true);
 				if (this.transform.eulerAngles.z > 10)
@@ -337,9 +337,9 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 				velocity = this.GetComponent<UnityEngine.Rigidbody2D>().velocity;
 				// For example, swimxp 500 gives an x speed of 2 + 500/500 = 3. Gravity is off, so
 				// only this speed moves the duck in water.
-				velocity.x = (float)(2 + this.swimxp / 500);
+				velocity.x = 2 + this.swimxp / 500;
 				this.GetComponent<UnityEngine.Rigidbody2D>().velocity = velocity;
-				this.GetComponent<UnityEngine.Rigidbody2D>().gravityScale = (float)(0);
+				this.GetComponent<UnityEngine.Rigidbody2D>().gravityScale = 0;
 				if (this.isfast)
 				{
 					this.otherfastleg.SetActive(true);

@@ -172,14 +172,14 @@ public class SwimmingDuck : MonoBehaviour
                 done = true;
                 gameover.SetActive(true);
                 scoretext.gameObject.SetActive(false);
-                distancetext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Mathf.Round((float)scoretext.score))));
-                coinstext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,coins)));
+                distancetext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Mathf.Round((float)scoretext.score));
+                coinstext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, coins);
                 // XP is distance divided by 40 and rounded, e.g. a distance of 1000 gives 25 XP.
-                xptext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Mathf.Round((float)(scoretext.score / 40)))));
+                xptext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Mathf.Round((float)(scoretext.score / 40)));
                 if (ducklife2)
                 {
                     Globals2.coins += coins;
-                    totalcoinstext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Globals2.coins)));
+                    totalcoinstext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Globals2.coins);
                     Globals2.swimxp += Mathf.Round((float)(scoretext.score / 40));
                 }
                 else
@@ -187,7 +187,7 @@ public class SwimmingDuck : MonoBehaviour
                     if (ducklife3)
                     {
                         Globals3.coins += coins;
-                        totalcoinstext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Globals3.coins)));
+                        totalcoinstext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Globals3.coins);
                         // In the third game, XP stops rising once it reaches currentleague * 500,
                         // e.g. 1000 in league 2, and it never goes above 1500.
                         if (!(Globals3.swimxp >= Globals3.currentleague * 500))
@@ -200,7 +200,7 @@ public class SwimmingDuck : MonoBehaviour
                     else
                     {
                         Globals.coins += coins;
-                        totalcoinstext.text = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty,Globals.coins)));
+                        totalcoinstext.text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Globals.coins);
                         Globals.swimxp += Mathf.Round((float)(scoretext.score / 40));
                         if (!(Globals.swimxp <= 1500)) Globals.swimxp = 1500;
                     }

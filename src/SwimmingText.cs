@@ -13,7 +13,7 @@ public class SwimmingText : MonoBehaviour
     public virtual void Update()
     {
         string swim = MultiTranslate("Swim", "Nager");
-        tm.SetText(((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition(swim,": "))),(!shorthand ? "Level " : "Lvl ")))),Mathf.Floor((float)(Globals.swimxp / 10))))));
+        tm.SetText(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(swim, ": "), (!shorthand ? "Level " : "Lvl ")), Mathf.Floor((float)(Globals.swimxp / 10))));
     }
 
     /// <summary>
