@@ -29,17 +29,15 @@ public class MenuDuckCodeD : UnityEngine.MonoBehaviour
         if (this.wheretomove > 0)
         {
             this.wheretomove -= 1;
-            float x = this.transform.position.x + 0.05555555f;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = x;
+            position.x += 0.05555555f;
             this.transform.position = position;
         }
         else if (this.wheretomove < 0)
         {
             this.wheretomove += 1;
-            float x = this.transform.position.x - 0.05555555f;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = x;
+            position.x -= 0.05555555f;
             this.transform.position = position;
         }
         else if (UnityEngine.Mathf.Ceil(UnityEngine.Random.value * 100) == 1)
@@ -70,18 +68,16 @@ public class MenuDuckCodeD : UnityEngine.MonoBehaviour
         this.anim.SetTrigger("hop");
         // Setting localScale.x to 1 faces the sprite right; -1 in HopLeft mirrors it.
         this.wheretomove = 19;
-        int x = 1;
         UnityEngine.Vector3 localScale = this.transform.localScale;
-        localScale.x = x;
+        localScale.x = 1;
         this.transform.localScale = localScale;
     }
     public virtual void HopLeft()
     {
         this.anim.SetTrigger("hop");
         this.wheretomove = -19;
-        int x = -1;
         UnityEngine.Vector3 localScale = this.transform.localScale;
-        localScale.x = x;
+        localScale.x = -1;
         this.transform.localScale = localScale;
     }
     public virtual void Main()

@@ -13,17 +13,15 @@ public class MoveBG : UnityEngine.MonoBehaviour
     {
         // Parallax: a larger coefficient scrolls this layer slower than the duck. A coefficient of
         // zero would give an infinite step.
-        double x = this.transform.position.x - this.duckcode.xspeed / this.coefficient;
         UnityEngine.Vector3 position = this.transform.position;
-        position.x = (float)x;
+        position.x = (float)(position.x - this.duckcode.xspeed / this.coefficient);
         this.transform.position = position;
         // Past -26.675 the layer jumps forward by 17.075 to about -9.6, so its tiles must repeat
         // every 17.075 units.
         if (this.transform.position.x < -26.675f)
         {
-            float x2 = this.transform.position.x + 17.075f;
             UnityEngine.Vector3 position2 = this.transform.position;
-            position2.x = x2;
+            position2.x += 17.075f;
             this.transform.position = position2;
         }
     }

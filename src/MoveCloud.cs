@@ -13,22 +13,19 @@ public class MoveCloud : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        double x = this.transform.position.x - this.duckcode.xspeed / 100;
         UnityEngine.Vector3 position = this.transform.position;
-        position.x = (float)x;
+        position.x = (float)(position.x - this.duckcode.xspeed / 100);
         this.transform.position = position;
         // The wrap point -12 and the jump of 24 bring the cloud back at about x = 12, just off the
         // right side.
         if (this.transform.position.x < -12)
         {
-            float x2 = this.transform.position.x + 24f;
             UnityEngine.Vector3 position2 = this.transform.position;
-            position2.x = x2;
+            position2.x += 24f;
             this.transform.position = position2;
             // The integer Range excludes its maximum, so the new height is -2 to 4.
-            int y = UnityEngine.Random.Range(-2, 5);
             UnityEngine.Vector3 position3 = this.transform.position;
-            position3.y = y;
+            position3.y = UnityEngine.Random.Range(-2, 5);
             this.transform.position = position3;
         }
     }

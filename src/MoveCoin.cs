@@ -13,21 +13,18 @@ public class MoveCoin : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        double x = this.transform.position.x - this.duckcode.xspeed / 100;
         UnityEngine.Vector3 position = this.transform.position;
-        position.x = (float)x;
+        position.x = (float)(position.x - this.duckcode.xspeed / 100);
         this.transform.position = position;
         if (this.transform.position.x < -12)
         {
-            float x2 = this.transform.position.x + 24f;
             UnityEngine.Vector3 position2 = this.transform.position;
-            position2.x = x2;
+            position2.x += 24f;
             this.transform.position = position2;
             // The integer Range excludes its maximum, so the coin reappears at a height of -2 to
             // 3.
-            int y = UnityEngine.Random.Range(-2, 4);
             UnityEngine.Vector3 position3 = this.transform.position;
-            position3.y = y;
+            position3.y = UnityEngine.Random.Range(-2, 4);
             this.transform.position = position3;
         }
     }
@@ -41,9 +38,8 @@ public class MoveCoin : UnityEngine.MonoBehaviour
         {
             // Parking the coin at exactly -12 is not below -12. The next Update moves it past the
             // edge, and it wraps to about 12 with a fresh height.
-            int num = -12;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = num;
+            position.x = -12;
             this.transform.position = position;
             // Each pickup adds exactly one coin and replays this object's AudioSource.
             this.duckcode.coins = this.duckcode.coins + 1;

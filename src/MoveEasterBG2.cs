@@ -16,15 +16,13 @@ public class MoveEasterBG2 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        double x = this.transform.position.x - this.duckcode.xspeed / this.coefficient;
         UnityEngine.Vector3 position = this.transform.position;
-        position.x = (float)x;
+        position.x = (float)(position.x - this.duckcode.xspeed / this.coefficient);
         this.transform.position = position;
         if (this.transform.position.x < -this.width)
         {
-            double x2 = this.transform.position.x + this.width;
             UnityEngine.Vector3 position2 = this.transform.position;
-            position2.x = (float)x2;
+            position2.x = (float)(position2.x + this.width);
             this.transform.position = position2;
         }
     }

@@ -15,15 +15,13 @@ public class MoveLondonBG : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        double x = this.transform.position.x - this.duckcode.xspeed / this.coefficient;
         UnityEngine.Vector3 position = this.transform.position;
-        position.x = (float)x;
+        position.x = (float)(position.x - this.duckcode.xspeed / this.coefficient);
         this.transform.position = position;
         if (this.transform.position.x < -8.55f)
         {
-            float x2 = this.transform.position.x + 8.55f;
             UnityEngine.Vector3 position2 = this.transform.position;
-            position2.x = x2;
+            position2.x += 8.55f;
             this.transform.position = position2;
         }
     }

@@ -10,22 +10,19 @@ public class MovePurpleCoin : UnityEngine.MonoBehaviour
     }
     public virtual void Update()
     {
-        double x = this.transform.position.x - this.duckcode.xspeed / 100;
         UnityEngine.Vector3 position = this.transform.position;
-        position.x = (float)x;
+        position.x = (float)(position.x - this.duckcode.xspeed / 100);
         this.transform.position = position;
         if (this.transform.position.x < -12)
         {
             // It jumps 34 rather than the plain coins' 24, so it reappears about 10 units further
             // right, near x = 22.
-            float x2 = this.transform.position.x + 34f;
             UnityEngine.Vector3 position2 = this.transform.position;
-            position2.x = x2;
+            position2.x += 34f;
             this.transform.position = position2;
             // The integer Range excludes its maximum, so the height is -2 to 3.
-            int y = UnityEngine.Random.Range(-2, 4);
             UnityEngine.Vector3 position3 = this.transform.position;
-            position3.y = y;
+            position3.y = UnityEngine.Random.Range(-2, 4);
             this.transform.position = position3;
         }
     }
@@ -36,9 +33,8 @@ public class MovePurpleCoin : UnityEngine.MonoBehaviour
         {
             // On pickup it jumps 70 units ahead instead of being parked at -12, so it returns only
             // after a long stretch.
-            float x = this.transform.position.x + 70f;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = x;
+            position.x += 70f;
             this.transform.position = position;
             // Each purple coin permanently adds 10 to the duck's xspeed. Every scroller reads that
             // speed, so everything speeds up.

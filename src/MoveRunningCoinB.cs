@@ -11,21 +11,18 @@ public class MoveRunningCoinB : UnityEngine.MonoBehaviour
         // frame.
         if (this.dc.go)
         {
-            float x = this.transform.position.x - this.dc.xspeed;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = x;
+            position.x -= this.dc.xspeed;
             this.transform.position = position;
             if (this.transform.position.x < -12)
             {
                 // Wrapping from below -12 by 24 brings the coin back near x = 12.
-                float x2 = this.transform.position.x + 24f;
                 UnityEngine.Vector3 position2 = this.transform.position;
-                position2.x = x2;
+                position2.x += 24f;
                 this.transform.position = position2;
                 // The float Range includes both ends, so the height is anywhere from -3.5 to 0.
-                float y = UnityEngine.Random.Range(-3.5f, 0f);
                 UnityEngine.Vector3 position3 = this.transform.position;
-                position3.y = y;
+                position3.y = UnityEngine.Random.Range(-3.5f, 0f);
                 this.transform.position = position3;
             }
         }
@@ -37,9 +34,8 @@ public class MoveRunningCoinB : UnityEngine.MonoBehaviour
         {
             // Parking at exactly -12 is not below -12. The next moving frame wraps it with a fresh
             // height.
-            int num = -12;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = num;
+            position.x = -12;
             this.transform.position = position;
             this.dc.coins = this.dc.coins + 1;
             this.GetComponent<UnityEngine.AudioSource>().Play();

@@ -13,15 +13,13 @@ public class MoveSwimmingBG : UnityEngine.MonoBehaviour
     {
         // A larger coefficient scrolls slower. Wrapping at -26.675 by +17.075 needs tiles that
         // repeat every 17.075 units.
-        double x = this.transform.position.x - this.dc.xspeed / this.coefficient;
         UnityEngine.Vector3 position = this.transform.position;
-        position.x = (float)x;
+        position.x = (float)(position.x - this.dc.xspeed / this.coefficient);
         this.transform.position = position;
         if (this.transform.position.x < -26.675f)
         {
-            float x2 = this.transform.position.x + 17.075f;
             UnityEngine.Vector3 position2 = this.transform.position;
-            position2.x = x2;
+            position2.x += 17.075f;
             this.transform.position = position2;
         }
     }

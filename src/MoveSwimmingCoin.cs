@@ -11,21 +11,18 @@ public class MoveSwimmingCoin : UnityEngine.MonoBehaviour
         // frame.
         if (this.dc.go)
         {
-            float x = this.transform.position.x - this.dc.xspeed;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = x;
+            position.x -= this.dc.xspeed;
             this.transform.position = position;
             if (this.transform.position.x < -12)
             {
-                float x2 = this.transform.position.x + 24f;
                 UnityEngine.Vector3 position2 = this.transform.position;
-                position2.x = x2;
+                position2.x += 24f;
                 this.transform.position = position2;
                 // The integer Range excludes its maximum, so the height is a whole number from -3
                 // to 3.
-                int y = UnityEngine.Random.Range(-3, 4);
                 UnityEngine.Vector3 position3 = this.transform.position;
-                position3.y = y;
+                position3.y = UnityEngine.Random.Range(-3, 4);
                 this.transform.position = position3;
             }
         }
@@ -37,9 +34,8 @@ public class MoveSwimmingCoin : UnityEngine.MonoBehaviour
         {
             // Parking at exactly -12 is not below -12. The next moving frame wraps it with a fresh
             // height.
-            int num = -12;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = num;
+            position.x = -12;
             this.transform.position = position;
             this.dc.coins = this.dc.coins + 1;
             this.GetComponent<UnityEngine.AudioSource>().Play();

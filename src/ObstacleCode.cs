@@ -18,16 +18,14 @@ public class ObstacleCode : UnityEngine.MonoBehaviour
     {
         if (this.dc.go)
         {
-            float x = this.transform.position.x - this.dc.xspeed;
             UnityEngine.Vector3 position = this.transform.position;
-            position.x = x;
+            position.x -= this.dc.xspeed;
             this.transform.position = position;
             // Past -15 it wraps forward by 30 to about x = 15 and shows a newly drawn variant.
             if (this.transform.position.x < -15)
             {
-                float x2 = this.transform.position.x + 30f;
                 UnityEngine.Vector3 position2 = this.transform.position;
-                position2.x = x2;
+                position2.x += 30f;
                 this.transform.position = position2;
                 this.ChangeToRandomObstacle();
             }
@@ -36,12 +34,12 @@ public class ObstacleCode : UnityEngine.MonoBehaviour
     public virtual void ChangeToRandomObstacle()
     {
         // Floor(value*6) yields an index from 0 to 5.
-        float num = UnityEngine.Mathf.Floor(UnityEngine.Random.value * 6f);
+        float index = UnityEngine.Mathf.Floor(UnityEngine.Random.value * 6f);
         // Exactly the element at that index is activated and every other element is deactivated.
         // If the index is beyond the array, none are active.
         for (int i = 0; i < this.ob.Length; i++)
         {
-            if (i == (int)num)
+            if (i == (int)index)
             {
                 this.ob[i].SetActive(true);
             }
