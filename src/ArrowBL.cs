@@ -10,12 +10,9 @@ public class ArrowBL : MonoBehaviour
         if (!Condition())
         {
             // Starts at half alpha when disabled; Update lowers it to 0.25 on the first frame.
-            var alpha = 0.5f;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 0.5f;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 
@@ -23,21 +20,15 @@ public class ArrowBL : MonoBehaviour
     {
         if (!Condition())
         {
-            var alpha = 0.25f;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 0.25f;
+            GetComponent<Renderer>().material.color = color;
         }
         else if (GetComponent<Renderer>().material.color.a == 0.25)
         {
-            var alpha = 1;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 1;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 
@@ -50,24 +41,18 @@ public class ArrowBL : MonoBehaviour
     public virtual void OnMouseOver()
     {
         // Hover dims even a disabled arrow; Update resets it to 0.25 next frame.
-        var alpha = 0.5f;
         var color = GetComponent<Renderer>().material.color;
-        float newAlpha;
-        color.a = newAlpha = alpha;
-        Color newColor;
-        GetComponent<Renderer>().material.color = newColor = color;
+        color.a = 0.5f;
+        GetComponent<Renderer>().material.color = color;
     }
 
     public virtual void OnMouseExit()
     {
         if (Condition())
         {
-            var alpha = 1;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 1;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 

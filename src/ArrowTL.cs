@@ -10,12 +10,9 @@ public class ArrowTL : MonoBehaviour
         if (!Condition())
         {
             // Disabled arrows start at half alpha until Update's first frame.
-            var alpha = 0.5f;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 0.5f;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 
@@ -23,21 +20,15 @@ public class ArrowTL : MonoBehaviour
     {
         if (!Condition())
         {
-            var alpha = 0.25f;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 0.25f;
+            GetComponent<Renderer>().material.color = color;
         }
         else if (GetComponent<Renderer>().material.color.a == 0.25)
         {
-            var alpha = 1;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 1;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 
@@ -49,12 +40,9 @@ public class ArrowTL : MonoBehaviour
 
     public virtual void OnMouseOver()
     {
-        var alpha = 0.5f;
         var color = GetComponent<Renderer>().material.color;
-        float newAlpha;
-        color.a = newAlpha = alpha;
-        Color newColor;
-        GetComponent<Renderer>().material.color = newColor = color;
+        color.a = 0.5f;
+        GetComponent<Renderer>().material.color = color;
     }
 
     public virtual void OnMouseExit()
@@ -62,12 +50,9 @@ public class ArrowTL : MonoBehaviour
         // Only enabled arrows return to full alpha when hover ends.
         if (Condition())
         {
-            var alpha = 1;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 1;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 

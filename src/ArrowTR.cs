@@ -10,12 +10,9 @@ public class ArrowTR : MonoBehaviour
         if (!Condition())
         {
             // Unlike the other arrows this starts at 0.25, matching Update's disabled alpha.
-            var alpha = 0.25f;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 0.25f;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 
@@ -23,21 +20,15 @@ public class ArrowTR : MonoBehaviour
     {
         if (!Condition())
         {
-            var alpha = 0.25f;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 0.25f;
+            GetComponent<Renderer>().material.color = color;
         }
         else if (GetComponent<Renderer>().material.color.a == 0.25)
         {
-            var alpha = 1;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 1;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 
@@ -49,24 +40,18 @@ public class ArrowTR : MonoBehaviour
 
     public virtual void OnMouseOver()
     {
-        var alpha = 0.5f;
         var color = GetComponent<Renderer>().material.color;
-        float newAlpha;
-        color.a = newAlpha = alpha;
-        Color newColor;
-        GetComponent<Renderer>().material.color = newColor = color;
+        color.a = 0.5f;
+        GetComponent<Renderer>().material.color = color;
     }
 
     public virtual void OnMouseExit()
     {
         if (Condition())
         {
-            var alpha = 1;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 1;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 

@@ -22,39 +22,27 @@ public class BuildingCode : MonoBehaviour
 
     public virtual void Start()
     {
-        var buildingY = UnityEngine.Random.Range(-3.2f, 3.2f);
         var buildingPosition = building.transform.position;
-        float newBuildingY;
-        buildingPosition.y = newBuildingY = buildingY;
-        Vector3 newBuildingPosition;
-        building.transform.position = newBuildingPosition = buildingPosition;
+        buildingPosition.y = UnityEngine.Random.Range(-3.2f, 3.2f);
+        building.transform.position = buildingPosition;
     }
 
     public virtual void Update()
     {
         // Scrolls left by xspeed/100 per frame.
-        var x = transform.position.x - dc.xspeed / 100;
         var position = transform.position;
-        float newX;
-        position.x = newX = (float) x;
-        Vector3 newPosition;
-        transform.position = newPosition = position;
+        position.x = (float)(transform.position.x - dc.xspeed / 100);
+        transform.position = position;
         // Past x -14 the building respawns ahead, farther out at higher speed; not while the duck
         // is dead.
         if (!(transform.position.x >= -14) && !dc.dead)
         {
-            var respawnX = UnityEngine.Random.value * 60 + 19.2f + dc.xspeed / 100 * 3;
             var respawnPosition = transform.position;
-            float newRespawnX;
-            respawnPosition.x = newRespawnX = (float) respawnX;
-            Vector3 newRespawnPosition;
-            transform.position = newRespawnPosition = respawnPosition;
-            var buildingY = UnityEngine.Random.Range(-3.2f, 3.2f);
+            respawnPosition.x = (float)(UnityEngine.Random.value * 60 + 19.2f + dc.xspeed / 100 * 3);
+            transform.position = respawnPosition;
             var buildingPosition = building.transform.position;
-            float newBuildingY;
-            buildingPosition.y = newBuildingY = buildingY;
-            Vector3 newBuildingPosition;
-            building.transform.position = newBuildingPosition = buildingPosition;
+            buildingPosition.y = UnityEngine.Random.Range(-3.2f, 3.2f);
+            building.transform.position = buildingPosition;
             warned = false;
         }
 
@@ -71,12 +59,9 @@ public class BuildingCode : MonoBehaviour
             // Blinks by sign of sin(warningi/3); integer division keeps each state for 3 frames.
             warning.SetActive((Mathf.Sin(warningi / 3) <= 0 ? 0 : 1) != 0);
             // Warning follows the building's randomised height.
-            var warningY = building.transform.position.y;
             var warningPosition = warning.transform.position;
-            float newWarningY;
-            warningPosition.y = newWarningY = warningY;
-            Vector3 newWarningPosition;
-            warning.transform.position = newWarningPosition = warningPosition;
+            warningPosition.y = building.transform.position.y;
+            warning.transform.position = warningPosition;
         }
     }
 

@@ -15,12 +15,9 @@ public class BuildingPartCode : MonoBehaviour
         var other = coll.gameObject;
         if (other.tag == "Duck")
         {
-            var x = dc.transform.position.x - dc.xspeed / 100;
             var position = dc.transform.position;
-            float newX;
-            position.x = newX = (float) x;
-            Vector3 newPosition;
-            dc.transform.position = newPosition = position;
+            position.x = (float)(dc.transform.position.x - dc.xspeed / 100);
+            dc.transform.position = position;
         }
     }
 
@@ -32,12 +29,9 @@ public class BuildingPartCode : MonoBehaviour
         var other = coll.gameObject;
         if (other.tag == "Duck")
         {
-            var x = dc.transform.position.x - dc.xspeed / 100;
             var position = dc.transform.position;
-            float newX;
-            position.x = newX = (float) x;
-            Vector3 newPosition;
-            dc.transform.position = newPosition = position;
+            position.x = (float)(dc.transform.position.x - dc.xspeed / 100);
+            dc.transform.position = position;
         }
     }
 

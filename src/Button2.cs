@@ -10,12 +10,9 @@ public class Button2 : MonoBehaviour
         // Hover dimming only on desktop; pointer hover has no meaning otherwise.
         if (G.desktop)
         {
-            var alpha = 0.5f;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 0.5f;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 
@@ -23,12 +20,9 @@ public class Button2 : MonoBehaviour
     {
         if (G.desktop)
         {
-            var alpha = 1;
             var color = GetComponent<Renderer>().material.color;
-            float newAlpha;
-            color.a = newAlpha = alpha;
-            Color newColor;
-            GetComponent<Renderer>().material.color = newColor = color;
+            color.a = 1;
+            GetComponent<Renderer>().material.color = color;
         }
     }
 

@@ -22,54 +22,39 @@ public class CavePieceCode : MonoBehaviour
             // Below -10.8 the piece wraps up 21.6, two piece heights, above its partner.
             if (!(transform.position.y >= -10.8f))
             {
-                var y = transform.position.y + 21.6f;
                 var position = transform.position;
-                float newY;
-                position.y = newY = y;
-                Vector3 newPosition;
-                transform.position = newPosition = position;
+                position.y = transform.position.y + 21.6f;
+                transform.position = position;
                 // Random.Range(0, 20) picks 0..19, the pieces indexes.
                 currentpiece = (int) Mathf.Floor(UnityEngine.Random.Range(0, 20));
                 ChangeImage();
                 // Piece 0-4 shifts right of the partner by 5, 5-14 aligns, 15-19 shifts left by 5.
                 if (othercavepiece.currentpiece < 5)
                 {
-                    var x = othercavepiece.transform.position.x + 5;
                     var piecePosition = transform.position;
-                    float newX;
-                    piecePosition.x = newX = x;
-                    Vector3 newPiecePosition;
-                    transform.position = newPiecePosition = piecePosition;
+                    piecePosition.x = othercavepiece.transform.position.x + 5;
+                    transform.position = piecePosition;
                 }
                 else if (othercavepiece.currentpiece < 15)
                 {
-                    var x = othercavepiece.transform.position.x;
                     var piecePosition = transform.position;
-                    float newX;
-                    piecePosition.x = newX = x;
-                    Vector3 newPiecePosition;
-                    transform.position = newPiecePosition = piecePosition;
+                    piecePosition.x = othercavepiece.transform.position.x;
+                    transform.position = piecePosition;
                 }
                 else
                 {
-                    var x = othercavepiece.transform.position.x - 5;
                     var piecePosition = transform.position;
-                    float newX;
-                    piecePosition.x = newX = x;
-                    Vector3 newPiecePosition;
-                    transform.position = newPiecePosition = piecePosition;
+                    piecePosition.x = othercavepiece.transform.position.x - 5;
+                    transform.position = piecePosition;
                 }
             }
 
             // Caps the gap to the partner at 10.8 so the two stay stacked.
             if (!(transform.position.y <= othercavepiece.transform.position.y + 10.8f))
             {
-                var cappedY = othercavepiece.transform.position.y + 10.8f;
                 var cappedPosition = transform.position;
-                float newCappedY;
-                cappedPosition.y = newCappedY = cappedY;
-                Vector3 newCappedPosition;
-                transform.position = newCappedPosition = cappedPosition;
+                cappedPosition.y = othercavepiece.transform.position.y + 10.8f;
+                transform.position = cappedPosition;
             }
         }
     }

@@ -31,37 +31,22 @@ public class ClimbCamera : MonoBehaviour
         }
 
         // Moves 1/40 of the gap per frame; a gap of 4 moves 0.1.
-        var x = transform.position.x + (average - transform.position.x) / 40;
         var position = transform.position;
-        float newX;
-        position.x = newX = x;
-        Vector3 newPosition;
-        transform.position = newPosition = position;
-        var bgX = transform.position.x;
+        position.x = transform.position.x + (average - transform.position.x) / 40;
+        transform.position = position;
         var bgPosition = bg.position;
-        float newBgX;
-        bgPosition.x = newBgX = bgX;
-        Vector3 newBgPosition;
-        bg.position = newBgPosition = bgPosition;
-        var trainingOverX = transform.position.x;
+        bgPosition.x = transform.position.x;
+        bg.position = bgPosition;
         var trainingOverPosition = trainingover.position;
-        float newTrainingOverX;
-        trainingOverPosition.x = newTrainingOverX = trainingOverX;
-        Vector3 newTrainingOverPosition;
-        trainingover.position = newTrainingOverPosition = trainingOverPosition;
-        var gradientX = transform.position.x;
+        trainingOverPosition.x = transform.position.x;
+        trainingover.position = trainingOverPosition;
         var gradientPosition = gradient.position;
-        float newGradientX;
-        gradientPosition.x = newGradientX = gradientX;
-        Vector3 newGradientPosition;
-        gradient.position = newGradientPosition = gradientPosition;
+        gradientPosition.x = transform.position.x;
+        gradient.position = gradientPosition;
         // Score text stays 6.86 right of the camera; others follow its x exactly.
-        var scoreTextX = transform.position.x + 6.86f;
         var scoreTextPosition = scoretext.position;
-        float newScoreTextX;
-        scoreTextPosition.x = newScoreTextX = scoreTextX;
-        Vector3 newScoreTextPosition;
-        scoretext.position = newScoreTextPosition = scoreTextPosition;
+        scoreTextPosition.x = transform.position.x + 6.86f;
+        scoretext.position = scoreTextPosition;
     }
 
     public virtual void Main()
