@@ -13,23 +13,20 @@ public class AlignToSide : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		var ratio = (float)0;
 		var v2 = new Vector2(Screen.width, Screen.height);
-		ratio = v2.y / v2.x;
+		var ratio = v2.y / v2.x;
 		if (side == sides.left) 
 		{
 			// Screen height over width sets the ratio; at 1600x900 it is 0.5625, so the left edge
 			// sits at -5.4/0.5625 = -9.6 plus offset.
-			var xpos = (float)-5.4/ratio + offset;
 			var pos = transform.localPosition;
-			pos.x = xpos;
+			pos.x = -5.4f/ratio + offset;
 			transform.localPosition = pos;
 		}
 		if (side == sides.right) 
 		{
-			var xpos2 = 5.4f/ratio - offset;
 			var pos2 = transform.localPosition;
-			pos2.x = xpos2;
+			pos2.x = 5.4f/ratio - offset;
 			transform.localPosition = pos2;
 		}
 	}

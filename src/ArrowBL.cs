@@ -59,7 +59,7 @@ public class ArrowBL : MonoBehaviour
     public virtual bool Condition()
     {
         // Enabled only while colour is above 1, so the arrow cannot step colour below 1.
-        return (Globals2.colour <= 1 ? 0 : 1) != 0;
+        return Globals2.colour > 1;
     }
 
     public virtual void Main()

@@ -60,7 +60,7 @@ public class ArrowBR : MonoBehaviour
     public virtual bool Condition()
     {
         // Enabled while colour is at most complete, so colour can be stepped to complete + 1.
-        return (Globals2.colour > Globals2.complete ? 0 : 1) != 0;
+        return Globals2.colour <= Globals2.complete;
     }
 
     public virtual void Main()

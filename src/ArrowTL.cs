@@ -59,7 +59,7 @@ public class ArrowTL : MonoBehaviour
     public virtual bool Condition()
     {
         // Enabled only while hat is above 0, so hat cannot go negative.
-        return (Globals2.hat <= 0 ? 0 : 1) != 0;
+        return Globals2.hat > 0;
     }
 
     public virtual void Main()

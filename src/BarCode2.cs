@@ -22,9 +22,8 @@ public class BarCode2 : MonoBehaviour
 		if (dc.mode != "stand" && !DuckHasFinished())
 		{
 			current -= 0.01f;
-			var x = current / total;
 			var vec = transform.localScale;
-			vec.x = x;
+			vec.x = current / total;
 			transform.localScale = vec;
 			// When empty the duck is marked dead and shown with closed eyes.
 			if (!(current > 0))

@@ -22,9 +22,8 @@ public class BarCode3c : MonoBehaviour
 		if (dc.mode != "stand" && !DuckHasFinished())
 		{
 			current -= 0.01f;
-			var x = current / total;
 			var vec = transform.localScale;
-			vec.x = x;
+			vec.x = current / total;
 			transform.localScale = vec;
 			// Only dead is set here; the eye objects are left as they are.
 			if (!(current > 0)) dc.dead = true;

@@ -57,7 +57,7 @@ public class BuildingCode : MonoBehaviour
         {
             warningi++;
             // Blinks by sign of sin(warningi/3); integer division keeps each state for 3 frames.
-            warning.SetActive((Mathf.Sin(warningi / 3) <= 0 ? 0 : 1) != 0);
+            warning.SetActive(Mathf.Sin(warningi / 3) > 0);
             // Warning follows the building's randomised height.
             var warningPosition = warning.transform.position;
             warningPosition.y = building.transform.position.y;

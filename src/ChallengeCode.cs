@@ -47,9 +47,8 @@ public class ChallengeCode : MonoBehaviour
 			// Once the challenge is decided the training-over panel is hidden and the score is
 			// moved off screen, leaving the result panel.
 			trainingover.SetActive(false);
-			var x = 1000;
 			var pos = score.transform.position;
-			pos.y = x;
+			pos.y = 1000;
 			score.transform.position = pos;
 		}
 	}

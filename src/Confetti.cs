@@ -48,13 +48,11 @@ public class Confetti : MonoBehaviour
 		spinspeed.y = UnityEngine.Random.Range(-50f, 50f);
 		spinspeed.z = UnityEngine.Random.Range(-50f, 50f);
 		print(spinspeed);
-		var x = UnityEngine.Random.Range(0.5f, 1);
 		var localScale = transform.localScale;
-		localScale.x = x;
+		localScale.x = UnityEngine.Random.Range(0.5f, 1);
 		transform.localScale = localScale;
-		var y = UnityEngine.Random.Range(0.5f, 1);
 		var vec = transform.localScale;
-		vec.y = y;
+		vec.y = UnityEngine.Random.Range(0.5f, 1);
 		transform.localScale = vec;
 		speed.y = UnityEngine.Random.Range(0.05f, 0.2f);
 		speed.x = UnityEngine.Random.Range(-0.05f, 0.05f);
