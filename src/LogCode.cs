@@ -20,10 +20,7 @@ public class LogCode : MonoBehaviour
 			// Spin grows with speed, so a faster duck makes the log roll faster.
 			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, transform.eulerAngles.z + dc.xspeed * 200);
 			// Once past x = -10 the log jumps forward 20 to 40 units and comes round again.
-			if (transform.position.x >= -10) {
-
-
-			} else {
+			if (transform.position.x < -10) {
 				transform.position = new Vector3 (transform.position.x + UnityEngine.Random.Range (20, 40), transform.position.y, transform.position.z);
 			}
 		}

@@ -22,10 +22,7 @@ public class LogCode2 : MonoBehaviour
 			// Spins at 150 degrees per speed unit, slower than LogCode's 200.
 			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, transform.eulerAngles.z + dc.xspeed * 150);
 			// Past x = -10 the obstacle is sent 20 to 40 units ahead and given a new look.
-			if (transform.position.x >= -10) {
-
-
-			} else {
+			if (transform.position.x < -10) {
 				transform.position = new Vector3 (transform.position.x + UnityEngine.Random.Range (20, 40), transform.position.y, transform.position.z);
 				ChangeObstacle ();
 			}

@@ -24,10 +24,7 @@ public class LogCode2B : MonoBehaviour
 			}
 			// Rolls the opposite way to the other logs, using local angles.
 			transform.localEulerAngles = new Vector3 (transform.localEulerAngles.x, transform.localEulerAngles.y, transform.localEulerAngles.z - dc.xspeed * 100);
-			if (transform.position.x >= -10) {
-
-
-			} else {
+			if (transform.position.x < -10) {
 				transform.position = new Vector3 (transform.position.x + UnityEngine.Random.Range (20, 40), transform.position.y, transform.position.z);
 				// Vertical velocity is cleared on recycling so a falling log does not carry its
 				// fall into the new spot.

@@ -88,39 +88,27 @@ public class ResultsCode : MonoBehaviour {
 	if (Globals.results[input] == 1){
 		// Slot index is zero-based, while the place is one-based, so slot 0 gives place 1.
 		playerposition = input + 1;
-		magic1 : {
-			var ypos2 = ypos;
-			var  p = duck.position;
-			p.y = ypos2;
-			duck.position = p;
-		}
+		var p = duck.position;
+		p.y = ypos;
+		duck.position = p;
 		disqualified[input].SetActive(false);
 	}
 	else if (Globals.results[input] == 2){
-		magic2 : {
-			var ypos2 = ypos;
-			var  p = enemy1.position;
-			p.y = ypos2;
-			enemy1.position = p;
-		}
+		var p = enemy1.position;
+		p.y = ypos;
+		enemy1.position = p;
 		disqualified[input].SetActive(false);
 	}
 	else if (Globals.results[input] == 3){
-		magic3 : {
-			var ypos2 = ypos;
-			var  p = enemy2.position;
-			p.y = ypos2;
-			enemy2.position = p;
-		}
+		var p = enemy2.position;
+		p.y = ypos;
+		enemy2.position = p;
 		disqualified[input].SetActive(false);
 	}
 	else if (Globals.results[input] == 4){
-		magic4 : {
-			var ypos2 = ypos;
-			var  p = enemy3.position;
-			p.y = ypos2;
-			enemy3.position = p;
-		}
+		var p = enemy3.position;
+		p.y = ypos;
+		enemy3.position = p;
 		disqualified[input].SetActive(false);
 	}
 }

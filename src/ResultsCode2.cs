@@ -94,79 +94,51 @@ public class ResultsCode2 : MonoBehaviour {
 	public virtual void  SetUpPosition ( int input, float xpos, float ypos  ){
 	if (Globals2.results[input] == 1){
 		playerposition = input + 1;
-		magic1 : {
-			var xpos2 = xpos;
-			var  p = duck.position;
-			p.x = xpos2;
-			duck.position = p;
-		}
-		magic2 : {
-			var ypos2 = ypos;
-			var  p = duck.position;
-			p.y = ypos2;
-			duck.position = p;
-		}
+		var p = duck.position;
+		p.x = xpos;
+		duck.position = p;
+		p = duck.position;
+		p.y = ypos;
+		duck.position = p;
 		// The flip is relative, so calling this twice on the same racer flips it back.
-		var xpos3 = (input <= 1)?  duck.localScale.x : -duck.localScale.x;
-		var  s = duck.localScale;
-		s.x = xpos3;
+		var s = duck.localScale;
+		s.x = (input <= 1)?  duck.localScale.x : -duck.localScale.x;
 		duck.localScale = s;
 		disqualified[input].SetActive(false);
 	}
 	else if (Globals2.results[input] == 2){
-		magic3 : {
-			var xpos4 = xpos;
-			var  p = enemy1.position;
-			p.x = xpos4;
-			enemy1.position = p;
-		}
-		magic4 : {
-			var ypos3 = ypos;
-			var  p = enemy1.position;
-			p.y = ypos3;
-			enemy1.position = p;
-		}
-		var xpos5 = (input <= 1)?  enemy1.localScale.x : -enemy1.localScale.x;
-		var  s = enemy1.localScale;
-		s.x = xpos5;
+		var p = enemy1.position;
+		p.x = xpos;
+		enemy1.position = p;
+		p = enemy1.position;
+		p.y = ypos;
+		enemy1.position = p;
+		var s = enemy1.localScale;
+		s.x = (input <= 1)?  enemy1.localScale.x : -enemy1.localScale.x;
 		enemy1.localScale = s;
 		disqualified[input].SetActive(false);
 	}
 	else if (Globals2.results[input] == 3){
-		magic5 : {
-			var xpos6 = xpos;
-			var  p = enemy2.position;
-			p.x = xpos6;
-			enemy2.position = p;
-		}
-		magic6 : {
-			var ypos4 = ypos;
-			var  p = enemy2.position;
-			p.y = ypos4;
-			enemy2.position = p;
-		}
-		var xpos7 = (input <= 1)?  enemy2.localScale.x : -enemy2.localScale.x;
-		var  s = enemy2.localScale;
-		s.x = xpos7;
+		var p = enemy2.position;
+		p.x = xpos;
+		enemy2.position = p;
+		p = enemy2.position;
+		p.y = ypos;
+		enemy2.position = p;
+		var s = enemy2.localScale;
+		s.x = (input <= 1)?  enemy2.localScale.x : -enemy2.localScale.x;
 		enemy2.localScale = s;
 		disqualified[input].SetActive(false);
 	}
 	else if (Globals2.results[input] == 4){
-		magic7 : {
-			var xpos8 = xpos;
-			var  p = enemy3.position;
-			p.x = xpos8;
-			enemy3.position = p;
-		}
-		magic8 : {
-			var ypos5 = ypos;
-			var  p = enemy3.position;
-			p.y = ypos5;
-			enemy3.position = p;
-		}
-		var xpos9 = (input <= 1)?  enemy3.localScale.x : -enemy3.localScale.x;
-		var  s = enemy3.localScale;
-		s.x = xpos9;
+		var p = enemy3.position;
+		p.x = xpos;
+		enemy3.position = p;
+		p = enemy3.position;
+		p.y = ypos;
+		enemy3.position = p;
+		var s = enemy3.localScale;
+		s.x = (input <= 1)?  enemy3.localScale.x : -enemy3.localScale.x;
 		enemy3.localScale = s;
 		disqualified[input].SetActive(false);
 	}

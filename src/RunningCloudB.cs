@@ -10,20 +10,17 @@ public class RunningCloudB : MonoBehaviour {
 	public void  Update (){
 		// Scrolls left at the duck's speed. Past x = -12 it jumps 24 to the right and gets a new
 		// height.
-		var  xpos = transform.position.x - dc.xspeed;
 		var  p = transform.position;
-		p.x = xpos;
+		p.x = transform.position.x - dc.xspeed;
 		transform.position = p;
 		if(transform.position.x < -12)
 		{
-			var  xpos1 = transform.position.x + 24;
 			var  p1 = transform.position;
-			p1.x = xpos1;
+			p1.x = transform.position.x + 24;
 			transform.position = p1;
 			// The int overload excludes the maximum, so y is a whole number from -2 to 4.
-			var  ypos = UnityEngine.Random.Range(-2, 5);
 			var  p2 = transform.position;
-			p2.y = ypos;
+			p2.y = UnityEngine.Random.Range(-2, 5);
 			transform.position = p2;
 		}
 	}

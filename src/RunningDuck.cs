@@ -47,9 +47,8 @@ public class RunningDuck : MonoBehaviour {
 	
 	public void  Update (){
 		// Drift is applied per frame, not scaled by deltaTime, so speed depends on frame rate.
-		var  xpos = transform.position.x - xspeed;
 		var  p = transform.position;
-		p.x = xpos;
+		p.x = transform.position.x - xspeed;
 		transform.position = p;
 		
 		if(dead == false){
@@ -70,9 +69,8 @@ public class RunningDuck : MonoBehaviour {
 				if(anim.GetCurrentAnimatorStateInfo(0).nameHash != Animator.StringToHash("Base Layer.BigJump")){
 					// While hopping, the duck moves forward by at least 0.06, or by xspeed if that
 					// is larger, which outpaces the drift.
-					var  ypos = transform.position.x + ((xspeed >= 0.06f)? xspeed : 0.06f);
 					var  p1 = transform.position;
-					p1.x = ypos;
+					p1.x = transform.position.x + ((xspeed >= 0.06f)? xspeed : 0.06f);
 					transform.position = p1;
 					hopping = hopping - 1;
 				}
@@ -80,9 +78,8 @@ public class RunningDuck : MonoBehaviour {
 				
 			if(anim.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.BigJump")){
 					hopping = 0;
-					var  ypos1 = transform.position.x + ((xspeed >= 0.06f)? xspeed : 0.06f);
 					var  p2 = transform.position;
-					p2.x = ypos1;
+					p2.x = transform.position.x + ((xspeed >= 0.06f)? xspeed : 0.06f);
 					transform.position = p2;
 			}
 				
@@ -100,14 +97,12 @@ public class RunningDuck : MonoBehaviour {
 			anim.StopPlayback();
 			// When dead, the duck falls under gravity of 0.01 per frame and spins with its
 			// vertical speed, until the y < -6 check ends the run.
-			var  ypos2 = transform.position.y + yspeed;
 			var  p3 = transform.position;
-			p3.y = (float)ypos2;
+			p3.y = (float)(transform.position.y + yspeed);
 			transform.position = p3;
 			yspeed = yspeed - 0.01f;
-			var  zrot = transform.eulerAngles.z + (yspeed * 50);
 			var  r = transform.eulerAngles;
-			r.z = (float)zrot;
+			r.z = (float)(transform.eulerAngles.z + (yspeed * 50));
 			transform.eulerAngles = r;
 		}
 		if(transform.position.y < -6){
