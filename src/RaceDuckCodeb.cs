@@ -81,11 +81,11 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 			climbxp = Globals3.enelvl + UnityEngine.Random.Range(-50, 50);
 			// The anims, wings, swimfeet and normalfeet arrays are indexed by breed minus one, so
 			// each must hold four entries in breed order 1 to 4.
-			int ty2=this.GetEnemyType ();
-			anim = anims[ty2 - 1];
-			wing = wings[ty2 - 1];
-			swimfoot = swimfeet[ty2 - 1];
-			normalfoot = normalfeet[ty2 - 1];
+			int enemytype=this.GetEnemyType ();
+			anim = anims[enemytype - 1];
+			wing = wings[enemytype - 1];
+			swimfoot = swimfeet[enemytype - 1];
+			normalfoot = normalfeet[enemytype - 1];
 		}
 		else
 		{

@@ -73,8 +73,8 @@ public class RunningDuckB : MonoBehaviour
                 // Jumping needs onground, so a second tap in mid-air does nothing until landing is
                 // detected below.
                 if (Input.GetMouseButtonDown(0) && onground == true) {
-                    float ypos  = 20;
-                    GetComponent<Rigidbody2D>().velocity = new Vector2(GetComponent<Rigidbody2D>().velocity.x ,ypos );
+                    float yvelocity  = 20;
+                    GetComponent<Rigidbody2D>().velocity = new Vector2(GetComponent<Rigidbody2D>().velocity.x ,yvelocity );
                     float xpos  = transform.position.x - xspeed;
                     transform.position = new Vector3(xpos ,transform.position.y ,transform.position.z );
                     onground = false;
@@ -84,7 +84,7 @@ public class RunningDuckB : MonoBehaviour
             else if (Input.GetMouseButtonDown(0)) {
                 go = true;
                 scoretext.gameObject.active = true;
-                instructions.SetActive((false));
+                instructions.SetActive(false);
             }
             float xvelocity  = 0;
             // Horizontal physics velocity is zeroed every frame, so all forward and backward
@@ -151,13 +151,10 @@ public class RunningDuckB : MonoBehaviour
         
         // The run ends once the character has been scrolled off the left edge at -10.2. The done
         // flag makes the payout happen only once.
-        if (transform.position.x >= -10.2f) {
-            
-        }
-        else if (!done) {
+        if (transform.position.x < -10.2f && !done) {
             done = true;
-            gameover.SetActive((true));
-            scoretext.gameObject.SetActive((false));
+            gameover.SetActive(true);
+            scoretext.gameObject.SetActive(false);
             distancetext.text = "" + Mathf.Round((float) (scoretext.score));
             coinstext.text = "" + coins;
             // XP is distance divided by 20. For example, a score of 850 rounds to 43.

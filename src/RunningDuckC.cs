@@ -80,8 +80,8 @@ public class RunningDuckC : MonoBehaviour
                 }
                 
                 if (Input.GetMouseButtonDown(0) && onground == true) {
-                    float ypos  = 20;
-                    GetComponent<Rigidbody2D>().velocity = new Vector2(GetComponent<Rigidbody2D>().velocity.x ,ypos );
+                    float yvelocity  = 20;
+                    GetComponent<Rigidbody2D>().velocity = new Vector2(GetComponent<Rigidbody2D>().velocity.x ,yvelocity );
                     onground = false;
                 }
                 
@@ -89,7 +89,7 @@ public class RunningDuckC : MonoBehaviour
             else if (Input.GetMouseButtonDown(0)) {
                 go = true;
                 scoretext.gameObject.active = true;
-                instructions.SetActive((false));
+                instructions.SetActive(false);
             }
             
             // Behind -6.5, a velocity of 1 lets physics pull the character back toward its running
@@ -130,13 +130,10 @@ public class RunningDuckC : MonoBehaviour
             
         }
         
-        if (transform.position.x >= -10.2f) {
-            
-        }
-        else if (!done) {
+        if (transform.position.x < -10.2f && !done) {
             done = true;
-            gameover.SetActive((true));
-            scoretext.gameObject.SetActive((false));
+            gameover.SetActive(true);
+            scoretext.gameObject.SetActive(false);
             distancetext.text = "" + Mathf.Round((float) (scoretext.score));
             coinstext.text = "" + coins;
             xptext.text = "" + Mathf.Round((float) (scoretext.score / 20));

@@ -98,7 +98,7 @@ public class SeedCode : MonoBehaviour
             onscreen = false;
             xspeed = 0;
             yspeed = 0;
-            gameObject.SetActive((false));
+            gameObject.SetActive(false);
             if (blue == false) {
                 // Plain seeds give 2 XP and blue seeds give 10.
                 duckcode.anim.SetTrigger("seed");

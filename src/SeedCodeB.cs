@@ -96,7 +96,7 @@ public class SeedCodeB : MonoBehaviour
             onscreen = false;
             xspeed = 0;
             yspeed = 0;
-            gameObject.SetActive((false));
+            gameObject.SetActive(false);
             if (blue == false) {
                 duckcode.anim.SetTrigger("seed");
                 // XP reward: 2 for a plain seed, 10 for a blue seed.

@@ -10,15 +10,15 @@ public GameObject swimduck;
 
 public virtual void Start(){
  	// Every duck except the chosen one is destroyed; a value outside 1 to 4 removes all four.
- 	int item = Globals3.character;
+ 	int character = Globals3.character;
  	
- 	if (item != 1)
+ 	if (character != 1)
 		Destroy(strongduck);
-	if (item != 2)
+	if (character != 2)
 		Destroy(fastduck);
-	if (item != 3)
+	if (character != 3)
 		Destroy(flyduck);
-	if (item != 4)
+	if (character != 4)
 		Destroy(swimduck);
 }
 } // END ShowCharacterDuck

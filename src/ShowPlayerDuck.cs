@@ -10,15 +10,15 @@ public GameObject swimduck;
 
 public virtual void Start(){
  	// Shows only the duck matching the player's ducktype; other values leave no duck at all.
- 	int item = Globals3.ducktype;
+ 	int ducktype = Globals3.ducktype;
  	
- 	if (item != 1)
+ 	if (ducktype != 1)
 		Destroy(strongduck);
-	if (item != 2)
+	if (ducktype != 2)
 		Destroy(fastduck);
-	if (item != 3)
+	if (ducktype != 3)
 		Destroy(flyduck);
-	if (item != 4)
+	if (ducktype != 4)
 		Destroy(swimduck);
 }
 } // END ShowPlayerDuck

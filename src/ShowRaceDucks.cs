@@ -28,16 +28,16 @@ public GameObject e3swimduck;
 /// on the player's type.
 /// </summary>
 public virtual void Start(){
- 	int item = Globals3.ducktype;
+ 	int ducktype = Globals3.ducktype;
  	
  	// Any type other than 1 to 4 destroys nothing, so all sixteen ducks stay visible.
- 	if (item == 1)
+ 	if (ducktype == 1)
 		DestroyDucks(new GameObject[]{fastduck,flyduck,swimduck,e1strongduck,e1flyduck,e1swimduck,e2strongduck,e2fastduck,e2swimduck,e3strongduck,e3fastduck,e3flyduck});
-	if (item == 2)
+	if (ducktype == 2)
  		DestroyDucks(new GameObject[]{strongduck,flyduck,swimduck,e1fastduck,e1flyduck,e1swimduck,e2strongduck,e2fastduck,e2swimduck,e3strongduck,e3fastduck,e3flyduck});
-	if (item == 3)
+	if (ducktype == 3)
  		DestroyDucks(new GameObject[]{strongduck,fastduck,swimduck,e1fastduck,e1flyduck,e1swimduck,e2strongduck,e2flyduck,e2swimduck,e3strongduck,e3fastduck,e3flyduck});
-	if (item == 4)
+	if (ducktype == 4)
  		DestroyDucks(new GameObject[]{strongduck,fastduck,flyduck,e1fastduck,e1flyduck,e1swimduck,e2strongduck,e2flyduck,e2swimduck,e3strongduck,e3fastduck,e3swimduck});
 }
 

@@ -11,19 +11,19 @@ public class SkillText : MonoBehaviour{
  	public virtual void Update(){
  		// The level is the experience divided by 10 and rounded down, so 57 gives level 5 when the
  		// experience is an integer.
- 		float temp;
+ 		float level;
  		if (skill == "Running")
- 			temp = (float)(Globals2.runxp/10);
+ 			level = (float)(Globals2.runxp/10);
  		else if (skill == "Flying")
- 			temp = (float)(Globals2.flyxp/10);
+ 			level = (float)(Globals2.flyxp/10);
  		else if (skill == "Swim")
- 			temp = (float)(Globals2.swimxp/10);
+ 			level = (float)(Globals2.swimxp/10);
  		else if (skill == "Climb")
- 			temp = (float)(Globals2.climbxp/10);
+ 			level = (float)(Globals2.climbxp/10);
  		else
- 			temp = (float)(Globals2.energyxp/10);
+ 			level = (float)(Globals2.energyxp/10);
  		// Any skill name that is not listed falls through to energy.
- 		tm.text = MultiTranslate(skill,frenchskill)+": "+(shorthand ? "Lvl" : "Level")+" "+Mathf.Floor(temp);
+ 		tm.text = MultiTranslate(skill,frenchskill)+": "+(shorthand ? "Lvl" : "Level")+" "+Mathf.Floor(level);
  	}
  	
  	public virtual string MultiTranslate(string english, string french){

@@ -9,20 +9,20 @@ public class SkillText3 : MonoBehaviour{
  	public bool shorthand;
  	
  	public virtual void Update(){
- 		float temp;
+ 		float level;
  		// Anything that is not Run, Flying, Swim or Climb reads energy.
  		if (skill == skills.Run)
- 			temp = (float)(Globals3.runxp/10);
+ 			level = (float)(Globals3.runxp/10);
  		else if (skill == skills.Flying)
- 			temp = (float)(Globals3.flyxp/10);
+ 			level = (float)(Globals3.flyxp/10);
  		else if (skill == skills.Swim)
- 			temp = (float)(Globals3.swimxp/10);
+ 			level = (float)(Globals3.swimxp/10);
  		else if (skill == skills.Climb)
- 			temp = (float)(Globals3.climbxp/10);
+ 			level = (float)(Globals3.climbxp/10);
  		else
- 			temp = (float)(Globals3.energyxp/10);
+ 			level = (float)(Globals3.energyxp/10);
  		// The enum name is used as the English label.
- 		tm.SetText(MultiTranslate(skill+"", frenchskill)+": "+(shorthand ? "Lvl" : "Level" )+" "+Mathf.Floor(temp));
+ 		tm.SetText(MultiTranslate(skill+"", frenchskill)+": "+(shorthand ? "Lvl" : "Level" )+" "+Mathf.Floor(level));
  		
  	}
  	

@@ -20,9 +20,8 @@ public virtual void Update(){
 		pos = transform.position;
 		pos.x += 24;
 		transform.position = pos;
-		int temp = UnityEngine.Random.Range(2,6);
 		pos = transform.position;
-		pos.y = temp;
+		pos.y = UnityEngine.Random.Range(2,6);
 		transform.position = pos;
 	}
 }

@@ -14,7 +14,7 @@ public class SwimmingDuck : MonoBehaviour
     public int coins;
     public GameObject instructions;
     public int targrot;
-    public Single targy;
+    public float targy;
     public int where;
     public GameObject gameover;
     public KeepSwimmingScore scoretext;
