@@ -61,8 +61,4 @@ public class ArrowBL : MonoBehaviour
         // Enabled only while colour is above 1, so the arrow cannot step colour below 1.
         return Globals2.colour > 1;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -62,8 +62,4 @@ public class ArrowBR : MonoBehaviour
         // Enabled while colour is at most complete, so colour can be stepped to complete + 1.
         return Globals2.colour <= Globals2.complete;
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -61,8 +61,4 @@ public class ArrowTL : MonoBehaviour
         // Enabled only while hat is above 0, so hat cannot go negative.
         return Globals2.hat > 0;
     }
-
-    public virtual void Main()
-    {
-    }
 }

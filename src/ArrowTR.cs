@@ -62,8 +62,4 @@ public class ArrowTR : MonoBehaviour
         return ((Globals2.hat >= Mathf.Ceil((Globals2.complete * 1f + 1) / 3)) &&
                 !(Globals2.complete == 14 && Globals2.hat < 7)) == false;
     }
-
-    public virtual void Main()
-    {
-    }
 }

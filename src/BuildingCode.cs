@@ -64,8 +64,4 @@ public class BuildingCode : MonoBehaviour
             warning.transform.position = warningPosition;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

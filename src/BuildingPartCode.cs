@@ -34,8 +34,4 @@ public class BuildingPartCode : MonoBehaviour
             dc.transform.position = position;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

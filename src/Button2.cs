@@ -25,8 +25,4 @@ public class Button2 : MonoBehaviour
             GetComponent<Renderer>().material.color = color;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

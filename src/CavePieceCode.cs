@@ -68,8 +68,4 @@ public class CavePieceCode : MonoBehaviour
             else
                 pieces[i].SetActive(false);
     }
-
-    public virtual void Main()
-    {
-    }
 }

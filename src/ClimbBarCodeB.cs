@@ -46,8 +46,4 @@ public class ClimbBarCodeB : MonoBehaviour
         if (other.tag == "Enemy2") e2.mode = "run";
         if (other.tag == "Enemy3") e3.mode = "run";
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -45,8 +45,4 @@ public class ClimbBarCodeC : MonoBehaviour
         if (other.tag == "Enemy2") e2.mode = "run";
         if (other.tag == "Enemy3") e3.mode = "run";
     }
-
-    public virtual void Main()
-    {
-    }
 }

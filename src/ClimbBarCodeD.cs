@@ -39,8 +39,4 @@ public class ClimbBarCodeD : MonoBehaviour
         if (other.tag == "Duck") dc.mode = "run";
         if (other.tag == "Enemy1") e1.mode = "run";
     }
-
-    public virtual void Main()
-    {
-    }
 }

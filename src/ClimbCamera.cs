@@ -48,8 +48,4 @@ public class ClimbCamera : MonoBehaviour
         scoreTextPosition.x = transform.position.x + 6.86f;
         scoretext.position = scoreTextPosition;
     }
-
-    public virtual void Main()
-    {
-    }
 }

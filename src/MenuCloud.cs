@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class MenuCloud : MonoBehaviour
 {
-	public MenuCloud ()
-	{
-	}
-
 	void Start ()
 	{
 	

@@ -9,11 +9,6 @@ public class MenuDuckCode2 : MonoBehaviour
 	public int xptimer;
 	public int xpamount;
 
-	public MenuDuckCode2 ()
-	{
-	
-	}
-
 	void Start ()
 	{
 		// Saves the global data as soon as this menu opens.

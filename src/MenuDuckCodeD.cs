@@ -80,7 +80,4 @@ public class MenuDuckCodeD : UnityEngine.MonoBehaviour
         localScale.x = -1;
         this.transform.localScale = localScale;
     }
-    public virtual void Main()
-    {
-    }
 }

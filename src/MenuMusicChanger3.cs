@@ -3,9 +3,6 @@ public class MenuMusicChanger3 : UnityEngine.MonoBehaviour
 {
     public musictypes whatmusic;
     public UnityEngine.AudioSource menumusic;
-    public MenuMusicChanger3()
-    {
-    }
     public virtual void Start()
     {
         this.menumusic = ((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource)));
@@ -20,9 +17,6 @@ public class MenuMusicChanger3 : UnityEngine.MonoBehaviour
         this.menumusic.enabled = false;
     }
     public virtual void Update()
-    {
-    }
-    public virtual void Main()
     {
     }
 }

@@ -3,9 +3,6 @@ public class MoveBG : UnityEngine.MonoBehaviour
 {
     public DuckControl duckcode;
     public double coefficient;
-    public MoveBG()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -24,8 +21,5 @@ public class MoveBG : UnityEngine.MonoBehaviour
             position2.x += 17.075f;
             this.transform.position = position2;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -2,9 +2,6 @@
 public class MoveCloud : UnityEngine.MonoBehaviour
 {
     public DuckControl duckcode;
-    public MoveCloud()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -28,8 +25,5 @@ public class MoveCloud : UnityEngine.MonoBehaviour
             position3.y = UnityEngine.Random.Range(-2, 5);
             this.transform.position = position3;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

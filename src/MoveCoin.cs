@@ -2,9 +2,6 @@
 public class MoveCoin : UnityEngine.MonoBehaviour
 {
     public DuckControl duckcode;
-    public MoveCoin()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -45,8 +42,5 @@ public class MoveCoin : UnityEngine.MonoBehaviour
             this.duckcode.coins = this.duckcode.coins + 1;
             this.GetComponent<UnityEngine.AudioSource>().Play();
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -4,9 +4,6 @@ public class MoveEasterBG : UnityEngine.MonoBehaviour
     public DuckControl duckcode;
     public double coefficient;
     public double width;
-    public MoveEasterBG()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -25,8 +22,5 @@ public class MoveEasterBG : UnityEngine.MonoBehaviour
             position2.x = (float)(position2.x + this.width);
             this.transform.position = position2;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -4,9 +4,6 @@ public class MoveEasterBG2 : UnityEngine.MonoBehaviour
     public RunningDuckC duckcode;
     public double coefficient;
     public double width;
-    public MoveEasterBG2()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -25,8 +22,5 @@ public class MoveEasterBG2 : UnityEngine.MonoBehaviour
             position2.x = (float)(position2.x + this.width);
             this.transform.position = position2;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

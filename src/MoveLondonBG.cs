@@ -3,9 +3,6 @@ public class MoveLondonBG : UnityEngine.MonoBehaviour
 {
     public DuckControl duckcode;
     public double coefficient;
-    public MoveLondonBG()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -24,8 +21,5 @@ public class MoveLondonBG : UnityEngine.MonoBehaviour
             position2.x += 8.55f;
             this.transform.position = position2;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -3,9 +3,6 @@ public class MoveLondonBG3 : UnityEngine.MonoBehaviour
 {
     public SwimmingDuck duckcode;
     public double coefficient;
-    public MoveLondonBG3()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -24,8 +21,5 @@ public class MoveLondonBG3 : UnityEngine.MonoBehaviour
             position2.x += 8.55f;
             this.transform.position = position2;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -2,9 +2,6 @@
 public class MovePurpleCoin : UnityEngine.MonoBehaviour
 {
     public DuckControl duckcode;
-    public MovePurpleCoin()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -42,8 +39,5 @@ public class MovePurpleCoin : UnityEngine.MonoBehaviour
             this.duckcode.coins = this.duckcode.coins + 1;
             this.GetComponent<UnityEngine.AudioSource>().Play();
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -3,9 +3,6 @@ public class MoveRunningBG : UnityEngine.MonoBehaviour
 {
     public RunningDuck dc;
     public double coefficient;
-    public MoveRunningBG()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -22,8 +19,5 @@ public class MoveRunningBG : UnityEngine.MonoBehaviour
             position2.x += 17.075f;
             this.transform.position = position2;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

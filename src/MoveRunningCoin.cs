@@ -2,9 +2,6 @@
 public class MoveRunningCoin : UnityEngine.MonoBehaviour
 {
     public RunningDuck dc;
-    public MoveRunningCoin()
-    {
-    }
     public virtual void Update()
     {
         // Nothing moves until the duck's go flag is set.
@@ -40,8 +37,5 @@ public class MoveRunningCoin : UnityEngine.MonoBehaviour
             this.dc.coins = this.dc.coins + 1;
             this.GetComponent<UnityEngine.AudioSource>().Play();
         }
-    }
-    public virtual void Main()
-    {
     }
 }

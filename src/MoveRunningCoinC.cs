@@ -2,9 +2,6 @@
 public class MoveRunningCoinC : UnityEngine.MonoBehaviour
 {
     public RunningDuckC dc;
-    public MoveRunningCoinC()
-    {
-    }
     public virtual void Update()
     {
         // Frozen until the RunningDuckC go flag is set. It then moves by the full xspeed each
@@ -40,8 +37,5 @@ public class MoveRunningCoinC : UnityEngine.MonoBehaviour
             this.dc.coins = this.dc.coins + 1;
             this.GetComponent<UnityEngine.AudioSource>().Play();
         }
-    }
-    public virtual void Main()
-    {
     }
 }

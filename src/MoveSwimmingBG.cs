@@ -3,9 +3,6 @@ public class MoveSwimmingBG : UnityEngine.MonoBehaviour
 {
     public SwimmingDuck dc;
     public double coefficient;
-    public MoveSwimmingBG()
-    {
-    }
     public virtual void Start()
     {
     }
@@ -22,8 +19,5 @@ public class MoveSwimmingBG : UnityEngine.MonoBehaviour
             position2.x += 17.075f;
             this.transform.position = position2;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -5,9 +5,6 @@ public class MusicBtn : UnityEngine.MonoBehaviour
     public UnityEngine.Sprite on;
     public UnityEngine.Sprite off;
     public UnityEngine.AudioSource menumusic;
-    public MusicBtn()
-    {
-    }
     /// <summary>
     /// Applying the flag in Awake shows the right sprite and music state before the first frame.
     /// </summary>
@@ -39,8 +36,5 @@ public class MusicBtn : UnityEngine.MonoBehaviour
         }
         this.sr.sprite = this.off;
         this.menumusic.enabled = false;
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -5,9 +5,6 @@ public class MusicBtn2 : UnityEngine.MonoBehaviour
     public UnityEngine.Sprite on;
     public UnityEngine.Sprite off;
     public UnityEngine.AudioSource menumusic;
-    public MusicBtn2()
-    {
-    }
     /// <summary>
     /// Applying the flag in Awake shows the right state before the first frame.
     /// </summary>
@@ -37,8 +34,5 @@ public class MusicBtn2 : UnityEngine.MonoBehaviour
         }
         this.sr.sprite = this.off;
         this.menumusic.enabled = false;
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -5,9 +5,6 @@ public class MusicBtn3 : UnityEngine.MonoBehaviour
     public UnityEngine.Sprite on;
     public UnityEngine.Sprite off;
     public UnityEngine.AudioSource menumusic;
-    public MusicBtn3()
-    {
-    }
     public virtual void Awake()
     {
         // The SpriteRenderer is taken from this object rather than assigned, so it must be on the
@@ -37,8 +34,5 @@ public class MusicBtn3 : UnityEngine.MonoBehaviour
         }
         this.sr.sprite = this.off;
         this.menumusic.enabled = false;
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -2,9 +2,6 @@
 public class MusicChanger : UnityEngine.MonoBehaviour
 {
     public int whatmusic;
-    public MusicChanger()
-    {
-    }
     public virtual void Awake()
     {
         // Destroys itself if its track is already playing or music is off, so at most one copy of
@@ -27,8 +24,5 @@ public class MusicChanger : UnityEngine.MonoBehaviour
         {
             UnityEngine.Object.Destroy(this.transform.gameObject);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

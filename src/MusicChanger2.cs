@@ -2,9 +2,6 @@
 public class MusicChanger2 : UnityEngine.MonoBehaviour
 {
     public int whatmusic;
-    public MusicChanger2()
-    {
-    }
     public virtual void Awake()
     {
         // Destroys itself if its track is already playing or Globals2.music is off, so duplicates
@@ -26,8 +23,5 @@ public class MusicChanger2 : UnityEngine.MonoBehaviour
         {
             UnityEngine.Object.Destroy(this.transform.gameObject);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

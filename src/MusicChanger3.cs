@@ -2,9 +2,6 @@
 public class MusicChanger3 : UnityEngine.MonoBehaviour
 {
     public musictypes whatmusic;
-    public MusicChanger3()
-    {
-    }
     public virtual void Awake()
     {
         // Survives only when music is on and its track is not already current. In every other case
@@ -26,8 +23,5 @@ public class MusicChanger3 : UnityEngine.MonoBehaviour
         {
             UnityEngine.Object.Destroy(this.transform.gameObject);
         }
-    }
-    public virtual void Main()
-    {
     }
 }

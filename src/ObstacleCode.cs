@@ -3,9 +3,6 @@ public class ObstacleCode : UnityEngine.MonoBehaviour
 {
     public SwimmingDuck dc;
     public UnityEngine.GameObject[] ob;
-    public ObstacleCode()
-    {
-    }
     /// <summary>
     /// One variant is chosen before the first frame, so the obstacle never starts with several
     /// variants active.
@@ -48,8 +45,5 @@ public class ObstacleCode : UnityEngine.MonoBehaviour
                 this.ob[i].SetActive(false);
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -6,9 +6,6 @@ public class RaceButton : UnityEngine.MonoBehaviour
     public int enemyLevel;
     public bool ducklife2;
     public bool ducklife3;
-    public RaceButton()
-    {
-    }
     public virtual void OnMouseDown()
     {
         // The globals are set before loading, so the next scene can read the chosen race and enemy
@@ -30,8 +27,5 @@ public class RaceButton : UnityEngine.MonoBehaviour
         }
         // Loads the scene by name, so levelToLoad must match a scene in the build.
         UnityEngine.Application.LoadLevel(this.levelToLoad);
-    }
-    public virtual void Main()
-    {
     }
 }

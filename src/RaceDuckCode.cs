@@ -304,8 +304,4 @@ public class RaceDuckCode : MonoBehaviour
 		transform.localScale = scale;
 	}
 	
-	public void Main()
-	{
-	}
-	
 }

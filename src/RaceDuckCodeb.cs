@@ -477,8 +477,4 @@ public class RaceDuckCodeb : UnityEngine.MonoBehaviour
 		}
 		return result;
 	}
-
-	public  virtual void Main()
-	{
-	}
 }

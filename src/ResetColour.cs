@@ -3,9 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class ResetColour : MonoBehaviour
 {//Summary=Click this to reset the duck's colour
-    public ResetColour ()
-    {
-    }
 
     public void OnMouseDown ()
     {

@@ -38,8 +38,4 @@ public class XPBlockCode2 : MonoBehaviour
         if (!((xp - Mathf.Floor(xp / 10) * 10) / 2 < xpblock)) GetComponent<Renderer>().enabled = true;
         else GetComponent<Renderer>().enabled = false;
     }
-
-    public virtual void Main()
-    {
-    }
 }
